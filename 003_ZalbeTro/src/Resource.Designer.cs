@@ -1,0 +1,9 @@
+#pragma warning disable 1591
+
+namespace ZalbeTro {
+	
+	
+	public class Resource : global::_Microsoft.Android.Resource.Designer.ResourceConstant {
+	}
+}
+#pragma warning restore 1591

@@ -1,0 +1,149 @@
+using Android.Bluetooth;
+using Android.Content;
+using Android.Runtime;
+using Java.Util;
+using Microsoft.Maui.ApplicationModel;
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace ZalbeTro.Utils.Bluetooth;
+
+public class BluetoothTools
+{
+    private static UUID btSerialPortServiceGuid = UUID.FromString("00001101-0000-1000-8000-00805f9b34fb");
+
+    private static BluetoothManager manager;
+    private static BluetoothAdapter adapter;
+    private static List<BluetoothDevice> deviceList;
+
+
+    private static async Task connectAndReadDevice(BluetoothDevice device, BluetoothEventListener listener,
+        CancellationTokenSource cts)
+    {
+        // The UUID is the standard Serial Port Profile service, so only devices offering SPP will
+        // accept the connection.
+        var socket = device.CreateRfcommSocketToServiceRecord(btSerialPortServiceGuid);
+        //https://stackoverflow.com/questions/51204107/android-bluetooth-when-to-call-connect
+        socket.Connect();
+        var inputStream = socket.InputStream;
+        var buffer = new byte[1024];
+        StringBuilder lineBuilder = new StringBuilder();
+        // Cancellation is only checked between reads, and Read blocks until data arrives.
+        while (!cts.Token.IsCancellationRequested)
+        {
+            var bytes = inputStream.Read(buffer, 0, buffer.Length);
+            if (bytes > 0)
+            {
+                var debug = BitConverter.ToString(buffer, 0, bytes);
+                // Decoding each chunk separately splits a multi-byte UTF-8 character that
+                // straddles two reads into replacement characters.
+                var txt = System.Text.Encoding.UTF8.GetString(buffer, 0, bytes);
+                TextLogger.log("data[" + debug + "]" + txt);
+                lineBuilder.Append(txt);
+                // A line is only emitted when a read chunk ends in CR or LF. If a terminator falls
+                // in the middle of a chunk, the text after it is joined to the next line.
+                if (txt.EndsWith('\r') || txt.EndsWith('\n'))
+                {
+                    var line = lineBuilder.ToString().Trim();
+                    listener.dataReceived("txt:" + line);
+                    TextLogger.log("line:" + line);
+                    lineBuilder.Clear();
+                }
+
+            }
+            else
+            {
+                // Read returning zero or less is treated as end of stream, and the loop leaves to
+                // close the socket.
+                break;
+            }
+        }
+
+        TextLogger.log("close socket");
+        socket.Close();
+    }
+
+    public static string init()
+    {
+        manager = (BluetoothManager)MainActivity.actMain.GetSystemService(Context.BluetoothService);
+        adapter = manager.Adapter;
+        deviceList = new List<BluetoothDevice>();
+        return null;
+    }
+
+    public static List<string> getPairedDevices()
+    {
+        deviceList.Clear();
+        List<string> deviceNames = new List<string>();
+        var pairedDevices = adapter.BondedDevices;
+
+        foreach (var bd in pairedDevices)
+        {
+            deviceList.Add(bd);
+            deviceNames.Add(bd.Name);
+        }
+
+        return deviceNames;
+    }
+
+    public static string connectToDevice(int deviceIndex, BluetoothEventListener listener)
+    {
+        // Indexes refer to the order of the last getPairedDevices call, so call that first.
+        if (deviceIndex < 0 || deviceIndex >= deviceList.Count)
+            return "deviceIndex[" + deviceIndex + "]invalid";
+
+        var device = deviceList[deviceIndex];
+        CancellationTokenSource cts = new CancellationTokenSource();
+        // The call returns at once. Connect and read failures happen inside the task and are never
+        // reported to the caller.
+        Task task = Task.Run(async () => { await connectAndReadDevice(device, listener, cts); },
+            cts.Token);
+
+        return null;
+
+    }
+
+    public static async Task<bool> hasCorrectPermissions()
+    {
+        PermissionStatus permissionResult = await Permissions.CheckStatusAsync<Permissions.Bluetooth>();
+
+        if (permissionResult != PermissionStatus.Granted)
+        {
+            // Prompt the user for the permission
+            permissionResult = await Permissions.RequestAsync<Permissions.Bluetooth>();
+        }
+
+        // Check if the user denied the permission
+        if (permissionResult != PermissionStatus.Granted)
+        {
+            // Opens the app settings so the user can grant the permission by hand after denying
+            // it.
+            AppInfo.ShowSettingsUI();
+            return false;
+        }
+
+        return true;
+    }
+}
+
+
+public class BluetoothSppEventListener : BluetoothEventListener
+{
+    Microsoft.Maui.Controls.Label labText;
+
+    public BluetoothSppEventListener(
+        Microsoft.Maui.Controls.Label lab)
+    {
+        this.labText = lab;
+    }
+
+
+    public void dataReceived(string scanCode)
+    {
+        // The label may only be changed on the UI thread, while data arrives on the read task.
+        MainThread.BeginInvokeOnMainThread(() => { this.labText.Text = scanCode; });
+    }
+}

@@ -1,0 +1,33 @@
+using CommunityToolkit.Maui.Core.Extensions;
+using ZalbeTro.Model;
+using ZalbeTro.Repositories;
+using Plugin.BLE;
+using System.Net.Http;
+
+namespace ZalbeTro.View;
+
+public partial class ManifestListMapPage : ContentPage
+{
+    public ManifestListMapPage()
+    {
+        InitializeComponent();
+        loadData();
+
+    }
+
+    private async void loadData()
+    {
+        // Title reads "TypeName:RefNo" from App.transportTask, so that task must be set before
+        // this page is constructed.
+        Title = App.transportTask.TypeName + ":" + App.transportTask.RefNo;
+    }
+
+    void saveDataClicked(object sender, EventArgs args)
+    {
+        // Returns to the previous page without saving anything here.
+        Navigation.PopAsync();
+
+    }
+
+
+}

@@ -1,0 +1,12 @@
+using ZalbeTro.ViewModel;
+
+namespace ZalbeTro.View;
+
+public partial class SettingsTransportView : ContentView
+{
+	public SettingsTransportView()
+	{
+		// Loads the XAML labels; TitleLabel must exist in app resources.
+		InitializeComponent();
+	}
+}
