@@ -12,7 +12,8 @@ namespace ZalbeTro
 
             var builder = MauiApp.CreateBuilder();
             builder
-                .UseMauiApp<App>()
+                .UseMauiApp<ZalbeTro.View.App>()
+                .UseMauiCommunityToolkit()
                 .ConfigureFonts(fonts =>
                 {
                     fonts.AddFont("OpenSans-Regular.ttf", "OpenSansRegular");
@@ -20,15 +21,19 @@ namespace ZalbeTro
                 });
 #if ANDROID
             AddPlatformSpecificItems(builder); 
+#else
+            builder.Services.AddSingleton<IPlatformHelpers, DevicePlatformHelpers>();
 #endif
             return builder.Build();
 
         }
 
+#if ANDROID
         static void AddPlatformSpecificItems(MauiAppBuilder builder)
         {
             builder.Services.AddSingleton<IPlatformHelpers, DroidPlatformHelpers>();
         }
+#endif
 
 
     }

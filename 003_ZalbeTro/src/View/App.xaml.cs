@@ -143,6 +143,7 @@ public partial class App : Application
 
     #region Transport Tasks
 
+    public static TransportRunsheet transportRunsheet;
     public static TransportTask transportTask;
     public static List<TransportEvent> transportEventList;
     public static List<TransportDelay> transportDelayList;
@@ -194,6 +195,7 @@ public partial class App : Application
         List<TransportItem> items = V6Api.GetItemsForTask(1);
         // Uses the same id 1 that was passed to GetItemsForTask, so the task and its items match.
         transportTask = new TransportTask(1, "Pickup", "CN0001", "1 Coast Ave", "Sunshine Coast", "John Smith", "0412345678", items);
+        transportRunsheet = new TransportRunsheet(transportTask.Id, Consts.TransportRunsheet_Local, transportTask.RefNo, transportTask.Contact, transportTask.Address, transportTask.Location, new List<TransportTask> { transportTask });
 
         // Each lookup list replaces the static field outright. A screen still holding the old list
         // will not see the new one.

@@ -1,9 +1,5 @@
-using Android.Content;
-using Android.Net;
 using ZalbeTro.Utils;
-using ZalbeTro.View.Cells;
 using Plugin.BLE.Abstractions;
-using Plugin.BLE.Abstractions.Extensions;
 using System.Data.Common;
 
 namespace ZalbeTro.View;

@@ -77,7 +77,7 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
     //Goto Item Details like Dimention, weight, quantity
     private async void DisplayItemDetails(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new View.JobItemListPage());
+        await Navigation.PushAsync(new View.JobItemScanPage());
     }
 
     private async void BackButton(object sender, EventArgs args)

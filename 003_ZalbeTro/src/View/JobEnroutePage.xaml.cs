@@ -1,6 +1,4 @@
 using Microsoft.Maui.Controls.Shapes;
-using ZalbeTro.Model;
-using ZalbeTro.Services;
 using System;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;

@@ -1,8 +1,7 @@
-using ZalbeTro.EntityModel.DriverUIModel;
+using EntityModel.DriverUIModel;
 using ZalbeTro.Interfaces;
 using ZalbeTro.Models;
 using ZalbeTro.RestApi;
-using ZalbeTro.ViewModel;
 using System.Security;
 
 namespace ZalbeTro.View;

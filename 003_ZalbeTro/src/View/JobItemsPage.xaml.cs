@@ -1,4 +1,3 @@
-using ZalbeTro.Adapter;
 using ZalbeTro.Data;
 using ZalbeTro.Utils;
 

@@ -1,5 +1,4 @@
 using ZalbeTro.Data;
-using ZalbeTro.Processes;
 
 namespace ZalbeTro.View;
 

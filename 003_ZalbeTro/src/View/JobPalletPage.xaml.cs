@@ -1,16 +1,7 @@
-using Android.Animation;
-using Android.App;
-using Android.Content;
-using Android.Icu.Text;
-using Android.OS;
-using Android.Provider;
-using Android.Widget;
-using Java.Lang;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Shapes;
 using Microsoft.Maui.Devices.Sensors;
 using Newtonsoft.Json;
-using ZalbeTro.Model;
 using System;
 using static Microsoft.Maui.Controls.Button;
 using View = Microsoft.Maui.Controls.View;

@@ -1,5 +1,4 @@
-using ZalbeTro.EntityModel.DriverAppModels;
-using ZalbeTro.EntityModel.WebApiModel;
+using EntityModel.DriverAppModels;
 using ZalbeTro.RestApi;
 using ZalbeTro.View;
 
@@ -104,7 +103,7 @@ public partial class LoginPage : ContentPage
             var c = await V6Api.Login(username.Text, password.Text);
             if (c.success == true)
             {
-                Preferences.Set("servername", server.Text);
+                Preferences.Set("servername", this.server.Text);
                 App.UserName = c.authDetails.username;
                 V6Api.apiAuthToken = c.authDetails.authToken;
                 V6Api.carrierId = c.DriverUserInfo.carrierId;

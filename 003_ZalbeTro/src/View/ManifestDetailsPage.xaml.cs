@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
-using ZalbeTro.Api;
-using ZalbeTro.EntityModel.ApiModel;
-using ZalbeTro.EntityModel.DriverUIModel;
-using ZalbeTro.ViewModel;
+using EntityModel.DriverUIModel;
 using ZalbeTro.RestApi;
 using System.Data.SqlTypes;
 using ZalbeTro.Interfaces;
 using System.Net.Http;
-using ZalbeTro.EntityModel.LocalDatabase;
 using System.Linq;
 using static Microsoft.Maui.ApplicationModel.Permissions;
 using ZalbeTro.Models;
@@ -22,7 +18,7 @@ using static Microsoft.Maui.ApplicationModel.Permissions;
 using System.Globalization;
 
 #if ANDROID
-using ZalbeTro.EntityModel.DriverUIModel;
+using EntityModel.DriverUIModel;
 using ZalbeTro.Models;
 #endif
 

@@ -1,6 +1,3 @@
-using CommunityToolkit.Maui.Core.Extensions;
-using ZalbeTro.Model;
-using ZalbeTro.Repositories;
 using Plugin.BLE;
 using System.Net.Http;
 

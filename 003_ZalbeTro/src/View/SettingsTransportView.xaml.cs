@@ -1,4 +1,3 @@
-using ZalbeTro.ViewModel;
 
 namespace ZalbeTro.View;
 

@@ -1,0 +1,109 @@
+// Stand-in for what the Android device gives the app: preferences, secure storage, network state,
+// app folders, the main thread and the camera. Each part keeps its state in memory for one run;
+// Install puts them in place of the platform parts Microsoft.Maui.Essentials has no net10.0 form of.
+using System.Collections.Concurrent;
+using System.Reflection;
+using Microsoft.Maui.ApplicationModel;
+using Microsoft.Maui.ApplicationModel.Communication;
+using Microsoft.Maui.Media;
+using Microsoft.Maui.Networking;
+using Microsoft.Maui.Storage;
+
+namespace ZalbeTro.Host;
+
+public static class Device
+{
+    public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "zalbetro-host-" + Environment.ProcessId);
+
+    public static void Install(Action<string> print)
+    {
+        Directory.CreateDirectory(DataFolder);
+        SetInternal(typeof(Preferences), "SetDefault", new MemoryPreferences());
+        SetInternal(typeof(SecureStorage), "SetDefault", new MemorySecureStorage());
+        SetInternal(typeof(Connectivity), "SetCurrent", new OnlineConnectivity());
+        SetInternal(typeof(FileSystem), "SetCurrent", new FolderFileSystem());
+        SetInternal(typeof(MediaPicker), "SetDefault", new FileCamera(print));
+        SetInternal(typeof(PhoneDialer), "SetDefault", new PrintingDialer(print));
+        typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)
+            .Invoke(null, new object[] { (Func<bool>)(() => SynchronizationContext.Current is MainLoop),
+                                         (Action<Action>)(action => MainLoop.Current.Post(_ => action(), null)) });
+    }
+
+    static void SetInternal(Type type, string method, object value) =>
+        type.GetMethod(method, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new[] { value });
+
+    class MemoryPreferences : IPreferences
+    {
+        readonly ConcurrentDictionary<string, object> values = new();
+        static string Key(string key, string sharedName) => (sharedName ?? "") + "/" + key;
+        public bool ContainsKey(string key, string sharedName = null) => values.ContainsKey(Key(key, sharedName));
+        public void Remove(string key, string sharedName = null) => values.TryRemove(Key(key, sharedName), out _);
+        public void Clear(string sharedName = null)
+        {
+            foreach (var key in values.Keys.Where(k => k.StartsWith((sharedName ?? "") + "/"))) values.TryRemove(key, out _);
+        }
+        public void Set<T>(string key, T value, string sharedName = null)
+        {
+            if (value == null) Remove(key, sharedName); else values[Key(key, sharedName)] = value;
+        }
+        public T Get<T>(string key, T defaultValue, string sharedName = null) =>
+            values.TryGetValue(Key(key, sharedName), out var value) ? (T)value : defaultValue;
+    }
+
+    class MemorySecureStorage : ISecureStorage
+    {
+        readonly ConcurrentDictionary<string, string> values = new();
+        public Task<string> GetAsync(string key) => Task.FromResult(values.TryGetValue(key, out var v) ? v : null);
+        public Task SetAsync(string key, string value) { values[key] = value; return Task.CompletedTask; }
+        public bool Remove(string key) => values.TryRemove(key, out _);
+        public void RemoveAll() => values.Clear();
+    }
+
+    class OnlineConnectivity : IConnectivity
+    {
+        public IEnumerable<ConnectionProfile> ConnectionProfiles => new[] { ConnectionProfile.WiFi };
+        public NetworkAccess NetworkAccess => NetworkAccess.Internet;
+        public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged { add { } remove { } }
+    }
+
+    class FolderFileSystem : IFileSystem
+    {
+        public string CacheDirectory => DataFolder;
+        public string AppDataDirectory => DataFolder;
+        public Task<Stream> OpenAppPackageFileAsync(string filename) => Task.FromResult<Stream>(File.OpenRead(Path.Combine(AppContext.BaseDirectory, filename)));
+        public Task<bool> AppPackageFileExistsAsync(string filename) => Task.FromResult(File.Exists(Path.Combine(AppContext.BaseDirectory, filename)));
+    }
+
+    /// <summary>The camera: every capture returns a copy of camera-photo.png beside the program.</summary>
+    class FileCamera : IMediaPicker
+    {
+        readonly Action<string> print;
+        int count;
+        public FileCamera(Action<string> print) { this.print = print; }
+        public bool IsCaptureSupported => true;
+        public Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null)
+        {
+            string file = Path.Combine(DataFolder, "photo" + ++count + ".png");
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "camera-photo.png"), file, true);
+            print("[camera] took " + Path.GetFileName(file));
+            return Task.FromResult(new FileResult(file));
+        }
+        public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => CapturePhotoAsync(options);
+        public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
+        public Task<FileResult> PickVideoAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
+        public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
+        public Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
+    }
+
+    class PrintingDialer : IPhoneDialer
+    {
+        readonly Action<string> print;
+        public PrintingDialer(Action<string> print) { this.print = print; }
+        public bool IsSupported => true;
+        public void Open(string number)
+        {
+            ArgumentException.ThrowIfNullOrWhiteSpace(number);
+            print("[phone] dialling " + number);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for Microsoft.Maui.Controls.Maps (not served here): the Map view that
+// ManifestListMapPage places. Nothing is drawn; there is no tile source on this machine.
+[assembly: XmlnsDefinition("http://schemas.microsoft.com/dotnet/2021/maui/maps", "Microsoft.Maui.Controls.Maps")]
+
+namespace Microsoft.Maui.Controls.Maps;
+
+public class Map : View
+{
+}
