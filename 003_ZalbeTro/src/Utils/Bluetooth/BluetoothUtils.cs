@@ -112,10 +112,7 @@ public class BluetoothUtils
     /// </summary>
     private static async Task<bool> hasCorrectPermissions()
     {
-        var permissionResult = await Microsoft.Maui.ApplicationModel.Permissions.CheckStatusAsync<Microsoft.Maui.ApplicationModel.Permissions.Bluetooth>();
-        if (permissionResult != Microsoft.Maui.ApplicationModel.PermissionStatus.Granted) {
-            permissionResult = await Microsoft.Maui.ApplicationModel.Permissions.RequestAsync<Microsoft.Maui.ApplicationModel.Permissions.Bluetooth>();
-        }
+        var permissionResult = await ZalbeTro.View.App.PlatformHelper.CheckAndRequestBluetoothPermissions();
         if (permissionResult != Microsoft.Maui.ApplicationModel.PermissionStatus.Granted)
         {
             Microsoft.Maui.ApplicationModel.AppInfo.ShowSettingsUI();
