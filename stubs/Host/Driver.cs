@@ -102,13 +102,32 @@ public class Driver
                 page = shell.CurrentPage ?? content?.Content as Page;
                 var stack = shell.CurrentItem?.CurrentItem?.Navigation;
                 if (stack?.NavigationStack.Count > 1) return stack.NavigationStack[^1];
-                return page;
             }
-            var nav = page?.Navigation;
-            if (nav?.ModalStack.Count > 0) return nav.ModalStack[^1];
-            if (nav?.NavigationStack.Count > 0 && nav.NavigationStack[^1] != null) return nav.NavigationStack[^1];
+            // Each page pushed here keeps its own navigation stack, so the current page is found by following them.
+            while (page != null)
+            {
+                var nav = page.Navigation;
+                var top = nav.ModalStack.LastOrDefault() ?? nav.NavigationStack.LastOrDefault(p => p != null);
+                if (top == null || top == page) break;
+                page = top;
+            }
             return page;
         }
+    }
+
+    /// <summary>The navigation that holds the current page, where back pops it.</summary>
+    INavigation HolderOfCurrent()
+    {
+        var current = CurrentPage;
+        Page page = ((Shell)Window.Page).CurrentItem.CurrentItem.CurrentItem.Content as Page;
+        while (page != null && page != current)
+        {
+            var nav = page.Navigation;
+            var top = nav.ModalStack.LastOrDefault() ?? nav.NavigationStack.LastOrDefault(p => p != null);
+            if (top == current) return nav;
+            page = top;
+        }
+        return current.Navigation;
     }
 
     void Settle()
@@ -140,7 +159,10 @@ public class Driver
                 case "pick": Pick(parts[1], int.Parse(parts[2])); break;
                 case "check": Check(arg); break;
                 case "scan": ZalbeTro.View.App.OnBarcodeScan(arg); break;
-                case "back": if (!CurrentPage.SendBackButtonPressed()) CurrentPage.Navigation.PopAsync(); break;
+                case "back":
+                    var holder = HolderOfCurrent();
+                    if (holder.ModalStack.Count > 0) holder.PopModalAsync(); else holder.PopAsync();
+                    break;
                 case "answer":
                     if (dialogs.Count == 0) throw new InvalidOperationException("nothing asks");
                     dialogs.Dequeue().answer.SetResult(arg); break;
