@@ -1,5 +1,6 @@
 // Stand-in for what the Android device gives the app: preferences, secure storage, network state,
-// app folders, the main thread and the camera. Each part keeps its state in memory for one run;
+// app folders, the main thread and the camera. Each part keeps its state in memory; preferences and
+// secure storage outlive a restart of the app within the same process, as the device's storage does.
 // Install puts them in place of the platform parts Microsoft.Maui.Essentials has no net10.0 form of.
 using System.Collections.Concurrent;
 using System.Reflection;
@@ -15,11 +16,21 @@ public static class Device
 {
     public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "zalbetro-host-" + Environment.ProcessId);
 
+    static readonly MemoryPreferences preferences = new();
+    static readonly MemorySecureStorage secureStorage = new();
+
+    /// <summary>Wipes the device's storage, as a fresh install finds it.</summary>
+    public static void Forget()
+    {
+        preferences.Clear();
+        secureStorage.RemoveAll();
+    }
+
     public static void Install(Action<string> print)
     {
         Directory.CreateDirectory(DataFolder);
-        SetInternal(typeof(Preferences), "SetDefault", new MemoryPreferences());
-        SetInternal(typeof(SecureStorage), "SetDefault", new MemorySecureStorage());
+        SetInternal(typeof(Preferences), "SetDefault", preferences);
+        SetInternal(typeof(SecureStorage), "SetDefault", secureStorage);
         SetInternal(typeof(Connectivity), "SetCurrent", new OnlineConnectivity());
         SetInternal(typeof(FileSystem), "SetCurrent", new FolderFileSystem());
         SetInternal(typeof(MediaPicker), "SetDefault", new FileCamera(print));
