@@ -35,6 +35,7 @@ public static class Device
         SetInternal(typeof(FileSystem), "SetCurrent", new FolderFileSystem());
         SetInternal(typeof(MediaPicker), "SetDefault", new FileCamera(print));
         SetInternal(typeof(PhoneDialer), "SetDefault", new PrintingDialer(print));
+        DependencyService.Register<Microsoft.Maui.Controls.Internals.IFontNamedSizeService, NamedFontSizes>();
         typeof(MainThread).GetMethod("SetCustomImplementation", BindingFlags.Static | BindingFlags.NonPublic)
             .Invoke(null, new object[] { (Func<bool>)(() => SynchronizationContext.Current is MainLoop),
                                          (Action<Action>)(action => MainLoop.Current.Post(_ => action(), null)) });
@@ -68,6 +69,16 @@ public static class Device
         public Task SetAsync(string key, string value) { values[key] = value; return Task.CompletedTask; }
         public bool Remove(string key) => values.TryRemove(key, out _);
         public void RemoveAll() => values.Clear();
+    }
+
+    /// <summary>The sizes in points that the device gives FontSize="Small", "Medium" and the rest.</summary>
+    class NamedFontSizes : Microsoft.Maui.Controls.Internals.IFontNamedSizeService
+    {
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => size switch
+        {
+            NamedSize.Micro => 10, NamedSize.Small or NamedSize.Header => 14, NamedSize.Medium => 17,
+            NamedSize.Large => 22, NamedSize.Title => 24, NamedSize.Caption => 12, _ => 16,
+        };
     }
 
     class OnlineConnectivity : IConnectivity

@@ -77,6 +77,7 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
     //Goto Item Details like Dimention, weight, quantity
     private async void DisplayItemDetails(object sender, EventArgs args)
     {
+        App._ConsignmentItems = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId)).ToList();
         await Navigation.PushAsync(new View.JobItemScanPage());
     }
 

@@ -34,6 +34,7 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
         int totalDeliveryItems = 0;
         int totalDeliveryCompletedItems = 0;
         int totalPickUpCompletedItems = 0;
+        App._ConsignmentItems = App._getJobs.items.Where(x => App._selectedJob.GroupJobs.Any(j => x.ConsignmentId == Convert.ToInt32(j.ConsignmentId))).ToList();
         // Uses JobsCount as the bound while indexing GroupJobs, so JobsCount must not exceed
         // GroupJobs.Count.
         for (int i = 0; i < App._selectedJob.JobsCount; i++)
