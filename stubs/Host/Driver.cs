@@ -23,7 +23,7 @@ public class Driver
     public Driver(Action<string> output = null)
     {
         this.output = output ?? (_ => { });
-        Loop = new MainLoop { OnError = e => Print("[error] " + e.GetBaseException().Message) };
+        Loop = new MainLoop { OnError = e => Print("[error] " + e.GetBaseException().Message), Waiting = () => dialogs.Count > 0 };
         Device.Install(Print);
         MainActivity.ReadBarcode = () =>
         {
@@ -232,7 +232,8 @@ public class Driver
     Element Find(string target)
     {
         if (CurrentPage.FindByName(target) is Element named) return named;
-        return Elements(CurrentPage).FirstOrDefault(e => e is Button b && b.Text?.Trim() == target.Trim() && b.IsVisible)
+        return Elements(CurrentPage).FirstOrDefault(e => e is Button b && b.Text?.Trim() == target.Trim() && b.IsVisible
+                || e is ImageButton ib && (ib.Source as FileImageSource)?.File == target && ib.IsVisible)
             ?? throw new InvalidOperationException("no " + target + " on " + CurrentPage.GetType().Name);
     }
 
@@ -266,6 +267,8 @@ public class Driver
                 case CheckBox c: text.Append("\n  ").Append(name).Append("checkbox: ").Append(c.IsChecked ? "[x]" : "[ ]"); break;
                 case RadioButton r: text.Append("\n  ").Append(name).Append("radio: ").Append(r.Content).Append(r.IsChecked ? " (o)" : " ( )"); break;
                 case Picker p: text.Append("\n  ").Append(name).Append("picker: ").Append(string.Join(" | ", p.Items)).Append(" -> ").Append(p.SelectedItem); break;
+                case Microsoft.Maui.Controls.Maps.Map m:
+                    text.Append("\n  ").Append(name).Append("map: ").Append(string.Join(" | ", m.Pins.Select(p => p.Label + ", " + p.Address))); break;
                 case DrawingView d: text.Append("\n  ").Append(name).Append("drawing: ").Append(d.Lines.Count).Append(" lines"); break;
                 case ItemsView<Cell> lv: AppendRows(text, name, lv.ItemsSource, lv.ItemTemplate); break;
                 case ItemsView iv: AppendRows(text, name, iv.ItemsSource, iv.ItemTemplate); break;

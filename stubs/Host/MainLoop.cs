@@ -20,6 +20,8 @@ public class MainLoop : SynchronizationContext, IDispatcher, IDispatcherProvider
     }
 
     public Action<Exception> OnError;
+    /// <summary>True while the app waits on the user (a dialog): the loop is idle then too.</summary>
+    public Func<bool> Waiting;
 
     public override void Post(SendOrPostCallback d, object state) => queue.Add((d, state));
     public override void Send(SendOrPostCallback d, object state) => d(state);
@@ -33,7 +35,7 @@ public class MainLoop : SynchronizationContext, IDispatcher, IDispatcherProvider
         while (DateTime.UtcNow < deadline)
         {
             if (queue.TryTake(out var item, running > 0 ? 50 : 20)) Run(item);
-            else if (Volatile.Read(ref running) <= 0) return;
+            else if (Volatile.Read(ref running) <= 0 || Waiting?.Invoke() == true) return;
         }
     }
 

@@ -1,3 +1,4 @@
+using Microsoft.Maui.Controls.Maps;
 using Plugin.BLE;
 using System.Net.Http;
 
@@ -17,6 +18,8 @@ public partial class ManifestListMapPage : ContentPage
         // Title reads "TypeName:RefNo" from App.transportTask, so that task must be set before
         // this page is constructed.
         Title = App.transportTask.TypeName + ":" + App.transportTask.RefNo;
+        foreach (var job in App._getJobs.jobs)
+            map.Pins.Add(new Pin { Label = job.CustomerName, Address = job.Address });
     }
 
     void saveDataClicked(object sender, EventArgs args)
