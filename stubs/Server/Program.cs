@@ -74,12 +74,14 @@ JsonNode Handle(string method, string path, System.Collections.Specialized.NameV
             return p[2] switch
             {
                 "scancount" => mine.Count(t => (string)t["Eventtype"] == "Task Item Scan"),
-                "signature" => mine.LastOrDefault(t => (string)t["Eventtype"] == "Task Signature")?.DeepClone(),
+                "signature" => mine.LastOrDefault(t => (string)t["Eventtype"] == "Task Sign")?.DeepClone(),
                 "photos" => new JsonArray(mine.Where(t => (string)t["Eventtype"] == "Task Photo").Select(t => t.DeepClone()).ToArray()),
                 _ => throw new Refused(404, "no such call"),
             };
         case "jobtrackings":
             var tracking = JsonNode.Parse(body).AsObject();
+            if ((string)tracking["Eventtype"] is "Task Sign" or "Task Photo" && string.IsNullOrEmpty((string)tracking["Image"]))
+                throw new Refused(400, "[No image]");
             tracking["Id"] = Array("trackings").Count + 1;
             tracking["User"] = (string)user["username"];
             tracking.Remove("photo");
