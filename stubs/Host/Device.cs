@@ -4,6 +4,7 @@
 // Install puts them in place of the platform parts Microsoft.Maui.Essentials has no net10.0 form of.
 using System.Collections.Concurrent;
 using System.Reflection;
+using System.Reflection.Emit;
 using Microsoft.Maui.ApplicationModel;
 using Microsoft.Maui.ApplicationModel.Communication;
 using Microsoft.Maui.Media;
@@ -105,10 +106,10 @@ public static class Device
         public bool IsCaptureSupported => true;
         public Task<FileResult> CapturePhotoAsync(MediaPickerOptions options = null)
         {
-            string file = Path.Combine(DataFolder, "photo" + ++count + ".png");
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(DataFolder, "DCIM")).FullName, "photo" + ++count + ".png");
             File.Copy(Path.Combine(AppContext.BaseDirectory, "camera-photo.png"), file, true);
             print("[camera] took " + Path.GetFileName(file));
-            return Task.FromResult(new FileResult(file));
+            return Task.FromResult((FileResult)Activator.CreateInstance(CameraFile.Value, file));
         }
         public Task<FileResult> PickPhotoAsync(MediaPickerOptions options = null) => CapturePhotoAsync(options);
         public Task<List<FileResult>> PickPhotosAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
@@ -116,6 +117,28 @@ public static class Device
         public Task<List<FileResult>> PickVideosAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
         public Task<FileResult> CaptureVideoAsync(MediaPickerOptions options = null) => throw new NotSupportedException();
     }
+
+    /// <summary>
+    /// A FileResult that opens its file: Essentials' net10.0 form leaves the internal
+    /// PlatformOpenReadAsync to a platform, so a type that overrides it is made at run time.
+    /// </summary>
+    static readonly Lazy<Type> CameraFile = new(() =>
+    {
+        var assembly = AssemblyBuilder.DefineDynamicAssembly(new AssemblyName("HostCamera"), AssemblyBuilderAccess.Run);
+        assembly.SetCustomAttribute(new CustomAttributeBuilder(typeof(System.Runtime.CompilerServices.IgnoresAccessChecksToAttribute).GetConstructor(new[] { typeof(string) }),
+            new object[] { typeof(FileBase).Assembly.GetName().Name }));
+        var type = assembly.DefineDynamicModule("HostCamera").DefineType("CameraFile", TypeAttributes.Public, typeof(FileResult));
+        var il = type.DefineConstructor(MethodAttributes.Public, CallingConventions.Standard, new[] { typeof(string) }).GetILGenerator();
+        il.Emit(OpCodes.Ldarg_0); il.Emit(OpCodes.Ldarg_1); il.Emit(OpCodes.Call, typeof(FileResult).GetConstructor(new[] { typeof(string) })); il.Emit(OpCodes.Ret);
+        var open = type.DefineMethod("PlatformOpenReadAsync", MethodAttributes.Assembly | MethodAttributes.Virtual | MethodAttributes.HideBySig, typeof(Task<Stream>), Type.EmptyTypes);
+        il = open.GetILGenerator();
+        il.Emit(OpCodes.Ldarg_0); il.Emit(OpCodes.Call, typeof(FileBase).GetProperty("FullPath").GetMethod);
+        il.Emit(OpCodes.Call, typeof(Device).GetMethod(nameof(OpenFile))); il.Emit(OpCodes.Ret);
+        type.DefineMethodOverride(open, typeof(FileBase).GetMethod("PlatformOpenReadAsync", BindingFlags.Instance | BindingFlags.NonPublic));
+        return type.CreateType();
+    });
+
+    public static Task<Stream> OpenFile(string path) => Task.FromResult<Stream>(File.OpenRead(path));
 
     class PrintingDialer : IPhoneDialer
     {

@@ -232,7 +232,7 @@ public class Driver
     Element Find(string target)
     {
         if (CurrentPage.FindByName(target) is Element named) return named;
-        return Elements(CurrentPage).FirstOrDefault(e => e is Button b && b.Text?.Trim() == target.Trim() && b.IsVisible
+        return Elements(CurrentPage).FirstOrDefault(e => e is Button b && (b.Text?.Trim() ?? (b.ImageSource as FileImageSource)?.File) == target.Trim() && b.IsVisible
                 || e is ImageButton ib && (ib.Source as FileImageSource)?.File == target && ib.IsVisible)
             ?? throw new InvalidOperationException("no " + target + " on " + CurrentPage.GetType().Name);
     }
@@ -262,7 +262,7 @@ public class Driver
                 case Label l when !string.IsNullOrWhiteSpace(l.Text): text.Append("\n  ").Append(name).Append("label: ").Append(l.Text); break;
                 case Entry en: text.Append("\n  ").Append(name).Append("entry: ").Append(en.IsPassword ? new string('*', en.Text?.Length ?? 0) : en.Text); break;
                 case Editor ed: text.Append("\n  ").Append(name).Append("editor: ").Append(ed.Text); break;
-                case Button b: text.Append("\n  ").Append(name).Append("button: ").Append(b.Text?.Trim()).Append(b.IsEnabled ? "" : " (disabled)"); break;
+                case Button b: text.Append("\n  ").Append(name).Append("button: ").Append(b.Text?.Trim() ?? (b.ImageSource as FileImageSource)?.File).Append(b.IsEnabled ? "" : " (disabled)"); break;
                 case ImageButton ib: text.Append("\n  ").Append(name).Append("image button: ").Append((ib.Source as FileImageSource)?.File); break;
                 case CheckBox c: text.Append("\n  ").Append(name).Append("checkbox: ").Append(c.IsChecked ? "[x]" : "[ ]"); break;
                 case RadioButton r: text.Append("\n  ").Append(name).Append("radio: ").Append(r.Content).Append(r.IsChecked ? " (o)" : " ( )"); break;
