@@ -59,7 +59,7 @@ public class Driver
         var none = System.Linq.Expressions.Expression.Lambda(typeof(Func<>).MakeGenericType(iface), System.Linq.Expressions.Expression.Constant(null, iface)).Compile();
         var subscription = Activator.CreateInstance(subscriptionType, inner | BindingFlags.Public, null, new object[] {
             (Func<Page, AlertArguments, Task<bool>>)Alert, (Func<Page, ActionSheetArguments, Task<string>>)ActionSheet,
-            (Func<Page, PromptArguments, Task<string>>)null, none }, null);
+            (Func<Page, PromptArguments, Task<string>>)Prompt, none }, null);
         manager.GetType().GetField("_subscription", inner).SetValue(manager, subscription);
     }
 
@@ -73,6 +73,11 @@ public class Driver
         }
         return Ask(text + " [" + a.Accept + "/" + a.Cancel + "]").ContinueWith(t => t.Result == a.Accept, TaskScheduler.FromCurrentSynchronizationContext());
     }
+
+    /// <summary>A prompt takes the typed text as its answer; answering with the cancel text cancels.</summary>
+    Task<string> Prompt(Page page, PromptArguments a) =>
+        Ask("[prompt] " + a.Title + ": " + a.Message + " [" + a.Accept + "/" + a.Cancel + "]")
+            .ContinueWith(t => t.Result == a.Cancel ? null : t.Result, TaskScheduler.FromCurrentSynchronizationContext());
 
     Task<string> ActionSheet(Page page, ActionSheetArguments a) =>
         Ask("[choose] " + a.Title + ": " + string.Join(" | ", a.Buttons.Where(b => b != null)) + " [" + a.Cancel + "]");
@@ -133,9 +138,26 @@ public class Driver
     void Settle()
     {
         Loop.RunUntilIdle();
+        ShareStack();
         foreach (var element in Elements(CurrentPage)) SetPlatformEnabled(element);
         if (CurrentPage.Window == null)
             typeof(VisualElement).GetInterface("Microsoft.Maui.Controls.IWindowController").GetProperty("Window").SetValue(CurrentPage, Window);
+    }
+
+    /// <summary>
+    /// As the shell section does on the device, every pushed page navigates on the one stack it was
+    /// pushed to: its own Navigation pushes and pops there.
+    /// </summary>
+    void ShareStack()
+    {
+        const BindingFlags inner = BindingFlags.Instance | BindingFlags.NonPublic;
+        if (((Shell)Window.Page).CurrentItem?.CurrentItem?.CurrentItem?.Content is not Page root) return;
+        foreach (var page in root.Navigation.NavigationStack.Concat(root.Navigation.ModalStack).Where(p => p != null && p != root))
+        {
+            var proxy = typeof(NavigableElement).GetProperty("NavigationProxy", inner | BindingFlags.Public).GetValue(page);
+            var link = proxy.GetType().GetProperty("Inner", inner | BindingFlags.Public);
+            if (link.GetValue(proxy) == null) link.SetValue(proxy, root.Navigation);
+        }
     }
 
     static void SetPlatformEnabled(object element) =>
@@ -266,7 +288,7 @@ public class Driver
                 case ImageButton ib: text.Append("\n  ").Append(name).Append("image button: ").Append((ib.Source as FileImageSource)?.File); break;
                 case CheckBox c: text.Append("\n  ").Append(name).Append("checkbox: ").Append(c.IsChecked ? "[x]" : "[ ]"); break;
                 case RadioButton r: text.Append("\n  ").Append(name).Append("radio: ").Append(r.Content).Append(r.IsChecked ? " (o)" : " ( )"); break;
-                case Picker p: text.Append("\n  ").Append(name).Append("picker: ").Append(string.Join(" | ", p.Items)).Append(" -> ").Append(p.SelectedItem); break;
+                case Picker p: text.Append("\n  ").Append(name).Append("picker: ").Append(string.Join(" | ", p.Items)).Append(" -> ").Append(p.SelectedIndex >= 0 && p.SelectedIndex < p.Items.Count ? p.Items[p.SelectedIndex] : ""); break;
                 case Microsoft.Maui.Controls.Maps.Map m:
                     text.Append("\n  ").Append(name).Append("map: ").Append(string.Join(" | ", m.Pins.Select(p => p.Label + ", " + p.Address))); break;
                 case DrawingView d: text.Append("\n  ").Append(name).Append("drawing: ").Append(d.Lines.Count).Append(" lines"); break;
