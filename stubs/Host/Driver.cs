@@ -185,6 +185,7 @@ public class Driver
                     var holder = HolderOfCurrent();
                     if (holder.ModalStack.Count > 0) holder.PopModalAsync(); else holder.PopAsync();
                     break;
+                case "wait": Thread.Sleep(int.Parse(arg)); break;
                 case "answer":
                     if (dialogs.Count == 0) throw new InvalidOperationException("nothing asks");
                     dialogs.Dequeue().answer.SetResult(arg); break;
@@ -208,7 +209,7 @@ public class Driver
                 var line = new DrawingLine();
                 foreach (var p in new[] { new PointF(10, 40), new PointF(60, 10), new PointF(110, 50) }) line.Points.Add(p);
                 d.Lines.Add(line); break;
-            case RadioButton r: r.IsChecked = true; break;
+            case RadioButton r: if (!r.IsEnabled) throw new InvalidOperationException(target + " is disabled"); r.IsChecked = true; break;
             case Microsoft.Maui.Controls.View v when v.GestureRecognizers.OfType<TapGestureRecognizer>().Any():
                 foreach (var g in v.GestureRecognizers.OfType<TapGestureRecognizer>())
                     typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
@@ -254,19 +255,20 @@ public class Driver
     Element Find(string target)
     {
         if (CurrentPage.FindByName(target) is Element named) return named;
-        return Elements(CurrentPage).FirstOrDefault(e => e is Button b && (b.Text?.Trim() ?? (b.ImageSource as FileImageSource)?.File) == target.Trim() && b.IsVisible
-                || e is ImageButton ib && (ib.Source as FileImageSource)?.File == target && ib.IsVisible)
+        return Elements(CurrentPage, true).FirstOrDefault(e => e is Button b && (b.Text?.Trim() ?? (b.ImageSource as FileImageSource)?.File) == target.Trim() && b.IsVisible
+                || e is ImageButton ib && (ib.Source as FileImageSource)?.File == target && ib.IsVisible
+                || e is RadioButton r && r.Content as string == target.Trim())
             ?? throw new InvalidOperationException("no " + target + " on " + CurrentPage.GetType().Name);
     }
 
-    static IEnumerable<Element> Elements(Element root)
+    static IEnumerable<Element> Elements(Element root, bool visibleOnly = false)
     {
-        if (root == null) yield break;
+        if (root == null || visibleOnly && root is VisualElement { IsVisible: false }) yield break;
         yield return root;
         IEnumerable children = root is IVisualTreeElement tree ? tree.GetVisualChildren() : Array.Empty<object>();
         if (root is ContentPage cp && cp.Content != null && !children.Cast<object>().Contains(cp.Content)) children = new[] { cp.Content };
         foreach (var child in children.OfType<Element>())
-            foreach (var e in Elements(child)) yield return e;
+            foreach (var e in Elements(child, visibleOnly)) yield return e;
     }
 
     /// <summary>The page as text: its type and title, then its visible labels, entries, buttons and list rows.</summary>
@@ -275,7 +277,7 @@ public class Driver
         var page = CurrentPage;
         var names = NamesOf(page);
         var text = new StringBuilder("== " + page.GetType().Name + (string.IsNullOrEmpty(page.Title) ? "" : " \"" + page.Title + "\""));
-        foreach (var e in Elements(page))
+        foreach (var e in Elements(page, true))
         {
             if (e is VisualElement ve && !ve.IsVisible) continue;
             string name = names.TryGetValue(e, out var n) ? n + " " : "";

@@ -1,7 +1,7 @@
 // Stand-in for the Android device (see Device.cs, MainLoop.cs, Driver.cs): runs the app and reads
 // commands, one a line, from stdin or from the script file named as the first argument:
 //   type <x:Name> <text> | tap <button text or x:Name> | pick <list x:Name> <row> | check <x:Name>
-//   scan <barcode> | back | answer <text> | quit
+//   scan <barcode> | back | answer <text> | wait <ms> | quit
 using ZalbeTro.Host;
 
 var driver = new Driver(Console.WriteLine);

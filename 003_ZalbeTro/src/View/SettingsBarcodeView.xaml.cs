@@ -10,7 +10,13 @@ public partial class SettingsBarcodeView : ContentView
 
 		// Camera OCR is the default. All six radio buttons share the "scannerType" group, so
 		// checking one unchecks the others.
-		rdoOcr.IsChecked = true;
+		// The scanner type picked last is kept in Preferences and checked again here.
+		string saved = Preferences.Get("scannerType", (string)rdoOcr.Content);
+		foreach (var rdo in new[] { rdoOcr, rdoBluetooth, rdoSymbol, rdoSku, rdoUrovo, rdoCipherLab })
+		{
+			rdo.IsChecked = (string)rdo.Content == saved;
+			rdo.CheckedChanged += (s, e) => { if (e.Value) Preferences.Set("scannerType", (string)((RadioButton)s).Content); };
+		}
     }
 
 	private void rdoOcr_CheckedChanged(object sender, CheckedChangedEventArgs e)
@@ -54,6 +60,8 @@ public partial class SettingsBarcodeView : ContentView
     private void btnBluetoothConnect_Clicked(object sender, EventArgs e)
 	{
 		var selIdx = cbxBluetoothList.SelectedIndex;
+		// Each code the connected scanner reads shows in the status line.
+		BluetoothUtils.startBarcodeScan(selIdx, new BluetoothSppEventListener(labBluetoothStatus));
     }
 
     private void rdoSymbol_CheckedChanged(object sender, CheckedChangedEventArgs e)
