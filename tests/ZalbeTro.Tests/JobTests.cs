@@ -10,7 +10,7 @@ public class JobTests
     static IEnumerable<string> Trackings(ServerStandIn server, string type) =>
         server.Data["trackings"].AsArray().Where(t => (string)t["Eventtype"] == type).Select(t => (string)t["Content"] + "/" + (string)t["Comment"]);
 
-    static ZalbeTro.Host.Driver OpenJob(ServerStandIn server, int row)
+    internal static ZalbeTro.Host.Driver OpenJob(ServerStandIn server, int row)
     {
         var host = server.LogIn();
         host.Run("tap Manifests");

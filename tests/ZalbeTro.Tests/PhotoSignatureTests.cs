@@ -9,10 +9,7 @@ public class PhotoSignatureTests
     public void Photos_and_a_signature_are_stored_for_a_leg_and_shown_again()
     {
         using var server = new ServerStandIn();
-        var host = server.LogIn();
-        host.Run("tap Manifests");
-        host.Run("pick VehiclesListView 1");
-        host.Run("pick list1 1");
+        var host = JobTests.OpenJob(server, 1);
         host.Run("tap Photos");
         host.Run("tap camera.png");
         Assert.StartsWith("== JobFinishSingleTypePage", host.Describe());
