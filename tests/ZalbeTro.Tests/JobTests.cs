@@ -50,6 +50,8 @@ public class JobTests
         host.Run("type firstName Ann");
         host.Run("tap SUBMIT");
         Assert.Equal(new[] { "R5001/Ann" }, Trackings(server, "Final Submit"));
+        var stamp = DateTime.ParseExact((string)server.Data["trackings"].AsArray().Last()["EventdateStr"], "MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+        Assert.InRange(stamp, DateTime.UtcNow.AddMinutes(-5), DateTime.UtcNow.AddMinutes(1));
         Assert.DoesNotContain("[error]", host.Log.ToString());
     }
 

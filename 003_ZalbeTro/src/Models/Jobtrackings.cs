@@ -41,8 +41,7 @@ public class Jobtrackings
     }
 
     /// <summary>
-    /// Event, server and start times all get the same UTC instant here, formatted with "hh" and no
-    /// AM/PM.
+    /// Event, server and start times all get the same UTC instant here, on the 24-hour clock.
     /// </summary>
     public Jobtrackings(int? jobid, int? itemid, string eventtype, string user, string content, string comment, string jobref, byte[] image, string signer, int? legid)
     {
@@ -57,9 +56,9 @@ public class Jobtrackings
         // Latitude, longitude, street, suburb, state, postcode and timezone are not set by this
         // constructor and stay null.
         Signer = signer;
-        EventdateStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-        ServertimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-        StarttimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        EventdateStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+        ServertimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+        StarttimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         LegId = legid;
     }
 }
