@@ -28,7 +28,8 @@ namespace Plugin.BLE
                 d.GetProperty("scans").EnumerateArray().Select(s => s.GetString()))).ToList();
             Adapter = new FileAdapter(devices);
         }
-        public BluetoothState State { get; }
+        /// <summary>As the file says at start; switched off and on as the device's own setting is.</summary>
+        public BluetoothState State { get; set; }
         public IAdapter Adapter { get; }
     }
 
@@ -62,6 +63,12 @@ namespace Plugin.BLE
             var d = (FileDevice)device;
             if (!d.Connectable) { d.State = DeviceState.Disconnected; throw new DeviceConnectionException(d.Id, d.Name, "connection refused"); }
             d.State = DeviceState.Connected;
+            return Task.CompletedTask;
+        }
+
+        public Task DisconnectDeviceAsync(IDevice device)
+        {
+            ((FileDevice)device).State = DeviceState.Disconnected;
             return Task.CompletedTask;
         }
     }
@@ -117,6 +124,7 @@ namespace Plugin.BLE.Abstractions.Contracts
         Task StartScanningForDevicesAsync(CancellationToken cancellationToken = default);
         Task StopScanningForDevicesAsync();
         Task ConnectToDeviceAsync(IDevice device);
+        Task DisconnectDeviceAsync(IDevice device);
     }
 
     public interface IDevice

@@ -250,7 +250,8 @@ public class Driver
     static List<object> Rows(IEnumerable source) => source == null ? new List<object>() : source.Cast<object>().ToList();
 
     Element Named(string name) =>
-        CurrentPage.FindByName(name) as Element ?? throw new InvalidOperationException("no " + name + " on " + CurrentPage.GetType().Name);
+        CurrentPage.FindByName(name) as Element
+        ?? CurrentPage.GetVisualTreeDescendants().OfType<ContentView>().Select(v => v.FindByName(name) as Element).FirstOrDefault(e => e != null) ?? throw new InvalidOperationException("no " + name + " on " + CurrentPage.GetType().Name);
 
     Element Find(string target)
     {

@@ -61,11 +61,21 @@ public class JobTests
         using var server = new ServerStandIn();
         var host = OpenJob(server, 2);
         host.Run("tap FUTILE");
+        host.Run("tap SUBMIT");
         host.Run("pick picker 3");
         host.Run("tap SUBMIT");
         Assert.Equal(new[] { "R5002/Refused Delivery", "R5003/Refused Delivery" }, Trackings(server, "Futile"));
         host.Run("tap back_arrow");
         Assert.StartsWith("== JobDetailsGroupPage", host.Describe());
+        host.Run("tap <");
+        host.Run("pick list1 1");
+        host.Run("tap FUTILE");
+        host.Run("tap SUBMIT");
+        Assert.Equal(2, host.Log.ToString().Split("[alert] Error: Please select a reason [OK]").Length - 1);
+        Assert.Equal(2, Trackings(server, "Futile").Count());
+        host.Run("tap back_arrow");
+        host.Run("tap back_arrow");
+        host.Run("pick list1 2");
 
         host.Run("tap FINISH");
         host.Run("scan ART0003");
@@ -82,15 +92,40 @@ public class JobTests
     }
 
     [Fact]
-    public void A_dropped_session_returns_to_the_login_page()
+    public void A_scan_on_the_single_finish_page_of_a_group_is_tracked_for_its_own_job()
     {
         using var server = new ServerStandIn();
-        var host = OpenJob(server, 1);
+        var host = server.LogIn();
+        host.Run("tap Manifests");
+        host.Run("pick VehiclesListView 2");
+        host.Run("pick list1 1");
         host.Run("tap FINISH");
+        host.Run("tap Item Scan");
+        host.Run("tap back_arrow");
+        Assert.Contains("entry2 label: 0\n  countName2 label: of 2", host.Describe());
+        host.Run("scan ART0007");
+        host.Run("scan ART0005");
+        Assert.Equal(new[] { "R5006", "R5004" }, server.Data["trackings"].AsArray().Select(t => (string)t["Jobref"]));
+        Assert.Contains("entry2 label: 2", host.Describe());
+        Assert.DoesNotContain("[error]", host.Log.ToString());
+    }
+
+    [Fact]
+    public void A_dropped_session_returns_to_the_login_page_wherever_the_server_is_called()
+    {
+        using var server = new ServerStandIn();
         using var other = new HttpClient();
-        other.PostAsync(server.Url + "login", new StringContent("{\"username\":\"driver1\",\"password\":\"secret1\"}", Encoding.UTF8, "application/json")).Wait();
-        host.Run("scan ZZZ");
-        Assert.Contains("[alert] Error: Session was killed [OK]", host.Log.ToString());
-        Assert.StartsWith("== LoginPage", host.Describe());
+        const string job = "tap Manifests|pick VehiclesListView 1|pick list1 ";
+        foreach (var (before, after) in new[] { ("tap Manifests|pick VehiclesListView 1", "tap START|answer Yes"),
+            (job + "1", "tap Photos"), (job + "1|tap FINISH", "scan ZZZ"), (job + "1|tap FINISH", "scan ART0001"),
+            (job + "2|tap FINISH", "scan ART0003"), (job + "1|tap FINISH|tap Photos", "tap camera.png") })
+        {
+            var host = server.LogIn();
+            foreach (var command in before.Split('|', StringSplitOptions.RemoveEmptyEntries)) host.Run(command);
+            other.PostAsync(server.Url + "login", new StringContent("{\"username\":\"driver1\",\"password\":\"secret1\"}", Encoding.UTF8, "application/json")).Wait();
+            foreach (var command in after.Split('|')) host.Run(command);
+            Assert.True(host.Log.ToString().Contains("[alert] Error: Session was killed [OK]") && !host.Log.ToString().Contains("[error]"), after);
+            Assert.StartsWith("== LoginPage", host.Describe());
+        }
     }
 }

@@ -25,6 +25,16 @@ public class SettingsTests
         host.Run("tap Connect");
         for (int i = 0; i < 40 && !host.Describe().Contains("label: ART0002"); i++) { Thread.Sleep(50); host.Run("tap btnTab3"); }
         Assert.Contains("label: ART0002", host.Describe());
+        host.Run("pick cbxBluetoothList 2");
+        host.Run("tap Connect");
+        for (int i = 0; i < 40 && !host.Describe().Contains("label: error : "); i++) { Thread.Sleep(50); host.Run("tap btnTab3"); }
+        Assert.Contains("label: error : connection refused", host.Describe());
+
+        var state = Plugin.BLE.CrossBluetoothLE.Current.GetType().GetProperty("State");
+        state.SetValue(Plugin.BLE.CrossBluetoothLE.Current, Plugin.BLE.Abstractions.Contracts.BluetoothState.Off);
+        try { host.Run("tap reload.png"); }
+        finally { state.SetValue(Plugin.BLE.CrossBluetoothLE.Current, Plugin.BLE.Abstractions.Contracts.BluetoothState.On); }
+        Assert.Contains("label: bluetooth is turned off", host.Describe());
         Assert.DoesNotContain("[error]", host.Log.ToString());
     }
 }

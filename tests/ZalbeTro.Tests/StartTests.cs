@@ -11,6 +11,7 @@ public class StartTests
     {
         var host = new Driver();
         Assert.StartsWith("== LoginPage", host.Describe());
+        Assert.Contains("server entry: https://", host.Describe());
         host.Run("tap ibToggleLoginPass");
         Assert.Contains("ibToggleLoginPass image button: open_eye.png", host.Describe());
     }

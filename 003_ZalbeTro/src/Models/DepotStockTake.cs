@@ -25,12 +25,11 @@ public class DepotStockTake
         UserId = userId;
         Type = type;
         Status = status;
-        // UTC in a 12-hour "hh" format with no AM/PM marker, so 01:00 and 13:00 both print as
-        // "01:00:00".
-        StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        // UTC on the 24-hour clock, so 01:00 and 13:00 stay apart.
+        StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         // Set to the same instant as the start; a later step must overwrite it to record the real
         // end.
-        EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         Scope = scope;
     }
 
@@ -44,8 +43,8 @@ public class DepotStockTake
         UserId = userId;
         Type = type;
         Status = status;
-        StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-        EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        StartTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+        EndTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         Scope = scope;
     }
 }

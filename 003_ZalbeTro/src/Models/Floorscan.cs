@@ -3,7 +3,7 @@ namespace ZalbeTro.Models;
 public class Floorscan
 {
     /// <summary>
-    /// The timestamp is set at creation in UTC using 12-hour "hh" with no AM/PM marker.
+    /// The timestamp is set at creation in UTC on the 24-hour clock.
     /// </summary>
     public Floorscan(string depot, string warehouse, string description, string userid, string timezone)
     {
@@ -11,7 +11,7 @@ public class Floorscan
         this.Warehouse = warehouse;
         this.Description = description;
         this.Userid = userid;
-        this.Datetime = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        this.Datetime = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         this.Timezone = timezone;
     }
 

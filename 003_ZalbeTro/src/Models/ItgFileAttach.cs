@@ -15,7 +15,7 @@ public class Itgfileattach
         EntityClass = entityClass;
         EntityKey = entityKey;
         FileName = fileName;
-        UploadTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        UploadTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         UploadUser = uploadUser;
         FileSize = fileSize;
         Description = description;

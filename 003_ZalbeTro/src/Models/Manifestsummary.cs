@@ -27,8 +27,8 @@ public class Manifestsummary
         Trailer1Volume = trailer1Volume;
         Trailer2Volume = trailer2Volume;
         Trailer3Volume = trailer3Volume;
-        // Set to the UTC creation time; the 12-hour format has no AM/PM marker.
-        ActivityTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        // Set to the UTC creation time on the 24-hour clock.
+        ActivityTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
         UserId = userId;
     }
     public int Id { get; set; }

@@ -68,8 +68,8 @@ public class MissingArticle
         this.FoundNextAction = foundNextAction;
         // Both times are equal at creation; FoundTimeStr must be overwritten once the item is
         // actually found.
-        this.MissingTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
-        this.FoundTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy hh:mm:ss");
+        this.MissingTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
+        this.FoundTimeStr = DateTime.UtcNow.ToString("MM/dd/yyyy HH:mm:ss");
     }
 
     public MissingArticle()

@@ -54,7 +54,7 @@ public class DatabaseTools
     /// </summary>
     public static RequestMessage getFirstMessage()
     {
-        SQLiteConnection db = openConnection();
+        using SQLiteConnection db = openConnection();
         String sql = "select * from RequestMessage order by Id limit 1";
         var Client = db.Query<RequestMessage>(sql);
         RequestMessage requestMessage = Client.First<RequestMessage>();

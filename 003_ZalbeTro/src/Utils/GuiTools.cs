@@ -111,7 +111,7 @@ public class GuiTools
         if (photo == null)
             return null;
 
-        Stream sourceStream = await photo.OpenReadAsync();
+        using Stream sourceStream = await photo.OpenReadAsync();
         byte[] photoByte = ReadStreamFully(sourceStream);
         return photoByte;
     }

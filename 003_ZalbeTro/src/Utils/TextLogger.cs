@@ -48,10 +48,11 @@ public class TextLogger
             if (folder == null) return;
             setUpLogFile();
             if (text is null) text = "null";
-            logFileWriter.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + ":" + text);
+            // Without a file that could be opened the line is dropped; the next call tries again.
+            logFileWriter?.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + ":" + text);
 
             // Flushes after each line so the text is already on disk if the app stops.
-            logFileWriter.Flush();
+            logFileWriter?.Flush();
         }
         finally
         {
@@ -75,7 +76,9 @@ public class TextLogger
         try
         {
             // Opens in append mode, so a restart on the same day keeps that day's earlier lines.
-            logFileWriter = new StreamWriter(filepath, true);
+            var writer = new StreamWriter(filepath, true);
+            logFileWriter?.Dispose();
+            logFileWriter = writer;
             logFileName = filepath;
             //刪除以前的檔案，例如刪除7天前的檔案
             if (maxDays <= 0) return;

@@ -781,7 +781,7 @@ public class Tools
 
         StringBuilder buff = new StringBuilder();
         int integer = (int)number;
-        double dd = number * div;
+        decimal dd = (decimal)number * div;
         int floor = (int)dd - integer * div;
 
         if (integer > 0)

@@ -26,7 +26,22 @@ public partial class JobDetailsGroupPage : ContentPage
     private async void PhotosClicked(object sender, EventArgs args)
     {
         activityIndicator.IsRunning = true;
-        App._photos = await V6Api.GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        try
+        {
+            App._photos = await V6Api.GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
         activityIndicator.IsRunning = false;
         await Navigation.PushAsync(new JobPhotoPage());
     }

@@ -112,9 +112,24 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
     private async void PhotosClicked(object sender, EventArgs args)
     {
         activityIndicator.IsRunning = true;
-        // legId.Value throws when the leg has no id. If GetPhotos throws, the indicator keeps
-        // running and the photo page is not opened.
-        App._photos = await V6Api.GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        // legId.Value throws when the leg has no id; that and a failed GetPhotos are reported and
+        // the photo page is not opened.
+        try
+        {
+            App._photos = await V6Api.GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
         activityIndicator.IsRunning = false;
         await Navigation.PushAsync(new View.JobPhotoPage());
     }

@@ -114,7 +114,22 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
     private async void PhotosClicked(object sender, EventArgs args)
     {
         activityIndicator.IsRunning = true;
-        App._photos = await V6Api.GetPhotos((int)App._selectedJob.GroupJobs[0].legId);
+        try
+        {
+            App._photos = await V6Api.GetPhotos((int)App._selectedJob.GroupJobs[0].legId);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
         activityIndicator.IsRunning = false;
         await Navigation.PushAsync(new JobPhotoPage());
     }
@@ -234,8 +249,6 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
             }
             else
             {
-                // When ItemScanned returns false, nothing is shown and the activity indicator is
-                // left running.
                 var result = App._getJobs.ItemScanned(barcode, App.UserName, "");
                 if (result)
                 {
@@ -247,11 +260,31 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
                     Job connote = App._selectedJob.GroupJobs.Where(x => x.ConsignmentId == job.ConsignmentId).FirstOrDefault();
                     Jobtrackings jobtracking = new((int)connote.ConsignmentId, 0, "Task Item Scan",
                     App.UserName, barcode, connote.LegType, connote.RefNumber, null, App.UserName, connote.legId);
-                    await V6Api.AddJobtrackings(jobtracking);
+                    try
+                    {
+                        await V6Api.AddJobtrackings(jobtracking);
+                    }
+                    catch (Exception ex)
+                    {
+                        activityIndicator.IsRunning = false;
+                        if (ex.Message == "Session was killed")
+                        {
+                            await DisplayAlert("Error", "Session was killed", "OK");
+                            await Navigation.PushAsync(new LoginPage());
+                            return;
+                        }
+                        await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+                        return;
+                    }
                     // Recounts totals from the server so the scanned counts include the tracking
                     // entry just added. DisplayUI is not awaited, so the indicator stops before
                     // the labels update.
                     DisplayUI();
+                    activityIndicator.IsRunning = false;
+                }
+                else
+                {
+                    await DisplayAlert("Error", "Wrong item", "OK");
                     activityIndicator.IsRunning = false;
                 }
                

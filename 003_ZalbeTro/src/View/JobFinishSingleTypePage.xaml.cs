@@ -105,7 +105,22 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
     async void PhotosClicked(System.Object sender, EventArgs args)
     {
         activityIndicator.IsRunning = true;
-        App._photos = await GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        try
+        {
+            App._photos = await GetPhotos(App._selectedJob.GroupJobs[0].legId.Value);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
 
         activityIndicator.IsRunning = false;
         await Navigation.PushAsync(new JobPhotoPage());
@@ -224,15 +239,45 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
 
         if (result == true)
         {
-            Jobtrackings itemScanTracking = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Task Item Scan", App.UserName, barcode, App._selectedJob.GroupJobs[0].LegType, App._selectedJob.GroupJobs[0].RefNumber, (byte[])null, App.UserName, App._selectedJob.GroupJobs[0].legId);
+            // The tracking goes to the grouped job that owns the scanned item.
+            var job = App._selectedJob.GroupJobs.First(x => Convert.ToInt32(x.ConsignmentId) == scannedItem.ConsignmentId);
+            Jobtrackings itemScanTracking = new Jobtrackings(Convert.ToInt32(job.ConsignmentId), 0, "Task Item Scan", App.UserName, barcode, job.LegType, job.RefNumber, (byte[])null, App.UserName, job.legId);
 
-            await AddJobtrackings(itemScanTracking);
-            // The count is reloaded from the server for the first leg only and shown through
-            // _itemsCompletedCount.
-            App._itemsCompletedCount = await GetItemScanCount(App._selectedJob.GroupJobs[0].legId.Value);
-            entry2.Text = App._itemsCompletedCount.ToString();
+            try
+            {
+                await AddJobtrackings(itemScanTracking);
+                // The count is reloaded from the server for the same legs that LoadUI counted.
+                if (App._selectedJob.LegDisplay == "D" || (App._selectedJob.LegDisplay == "P" && App._selectedJob.JobsCount >= 2))
+                {
+                    App._itemsCompletCount = 0;
+                    for (var i = 0; i < App._selectedJob.JobsCount; i++)
+                        App._itemsCompletCount += await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
+                    entry2.Text = App._itemsCompletCount.ToString();
+                }
+                else
+                {
+                    App._itemsCompletedCount = await GetItemScanCount(App._selectedJob.GroupJobs[0].legId.Value);
+                    entry2.Text = App._itemsCompletedCount.ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                activityIndicator.IsRunning = false;
+                if (ex.Message == "Session was killed")
+                {
+                    await DisplayAlert("Error", "Session was killed", "OK");
+                    await Navigation.PushAsync(new LoginPage());
+                    return;
+                }
+                await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            }
             activityIndicator.IsRunning = false;
             
+        }
+        else
+        {
+            await DisplayAlert("Error", "Wrong item", "OK");
+            activityIndicator.IsRunning = false;
         }
     }
 

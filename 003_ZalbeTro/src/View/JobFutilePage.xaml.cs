@@ -19,6 +19,8 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
     {
         InitializeComponent();
         picker.ItemsSource = pickerdata;
+        // Each job picks its own reason.
+        App._pickerData = null;
 
     }
 
@@ -29,7 +31,7 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
         var picker = (Picker)sender;
         int selectedIndex = picker.SelectedIndex;
 
-        // SelectedIndex is -1 when nothing is selected, so the last chosen reason is kept.
+        // SelectedIndex is -1 when nothing is selected, so the last reason chosen here is kept.
         if (selectedIndex != -1)
         {
             // Stored on App so FinalSubmit can read it.
@@ -77,6 +79,11 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
 
     async void FinalSubmit(object sender, EventArgs args)
     {
+        if (App._pickerData == null)
+        {
+            await DisplayAlert("Error", "Please select a reason", "OK");
+            return;
+        }
         // Group submit loops JobsCount times but indexes GroupJobs, so JobsCount must not exceed
         // GroupJobs.Count. Records are posted one at a time in list order, each awaited before the
         // next.
@@ -84,8 +91,7 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
         {
             for (int i = 0; i < App._selectedJob.JobsCount; i++)
             {
-                // RefNumber fills two arguments. App._pickerData stays null if no reason was ever
-                // picked, and the notes entry is not sent.
+                // RefNumber fills two arguments, and the notes entry is not sent.
                 Jobtrackings jobt = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[i].RefNumber, App._pickerData, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
                 await V6Api.AddJobtrackings(jobt);
             }

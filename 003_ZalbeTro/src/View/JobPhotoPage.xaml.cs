@@ -58,10 +58,10 @@ public partial class JobPhotoPage : ContentPage
 
                     using FileStream localFileStream = System.IO.File.OpenWrite(localFilePath);
                     {
-                        await sourceStream.CopyToAsync(localFileStream);
+                        await localFileStream.WriteAsync(photoByte);
 
                         // A group with one job takes the single-job path and its finish page; an
-                        // empty group throws on index zero and the outer catch swallows it.
+                        // empty group throws on index zero and the outer catch reports it.
                         if (App._selectedJob.GroupJobs.Count > 1)
                         {
                             foreach (EntityModel.DriverUIModel.Job job in App._selectedJob.GroupJobs)
@@ -87,7 +87,17 @@ public partial class JobPhotoPage : ContentPage
                 }
             }
         }
-        catch (Exception err) { string stackTrace = err.StackTrace; }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+        }
 
     }
 

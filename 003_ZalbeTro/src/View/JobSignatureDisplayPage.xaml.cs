@@ -14,9 +14,8 @@ public partial class JobSignatureDisplayPage : ContentPage
     {
         InitializeComponent();
 
-        // The stream is created once, so the factory returns the same instance on every call.
-        Stream stream = new MemoryStream(submittedSign.Image);
-        imageView.Source = ImageSource.FromStream(() => stream);
+        // Each call of the factory gets a fresh stream over the stored bytes.
+        imageView.Source = ImageSource.FromStream(() => new MemoryStream(submittedSign.Image));
     }
 
     private async void BackButton(object sender, EventArgs args)

@@ -12,7 +12,7 @@ public partial class LoginPage : ContentPage
 
         username.Text = Preferences.Get("username", string.Empty);
         password.Text = string.Empty;
-        server.Text = Preferences.Get("servername", "http://crm.v6.driverhost.example/crm-api/V22/Api/");
+        server.Text = Preferences.Get("servername", "https://crm.v6.driverhost.example/crm-api/V22/Api/");
         _ = LoadPasswordAsync();
     }
 
@@ -118,7 +118,7 @@ public partial class LoginPage : ContentPage
 
                 if (checkBox.IsChecked == false)
                 {
-                    Preferences.Clear();
+                    Preferences.Remove("username");
                     SecureStorage.Default.Remove("Password");
                 }
 

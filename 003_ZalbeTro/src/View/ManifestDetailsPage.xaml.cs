@@ -36,7 +36,21 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
     private async void DisplayUI()
     {
         title.Text = $"Jobs -" +" "+ $"{ App._getJobs.manifestNumber}";
-        App._manifestInfo = await V6Api.GetManifestDetails(App._getJobs.manifestNumber);
+        try
+        {
+            App._manifestInfo = await V6Api.GetManifestDetails(App._getJobs.manifestNumber);
+        }
+        catch (Exception ex)
+        {
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
         if (App._manifestInfo.ManifestStatus == 1 || App._manifestInfo.ManifestStatus == 2)
         {
             StartButton.BackgroundColor = Colors.LightGray;
@@ -174,7 +188,22 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
 
         var manifestInfo = new ManifestInfo(1, App._manifestInfo.manNo);
 
-        await V6Api.AddManifestStatus(manifestInfo);
+        try
+        {
+            await V6Api.AddManifestStatus(manifestInfo);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
 
         this.DisplayUI();
         activityIndicator.IsRunning = false;
@@ -189,7 +218,21 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
 
         var manifestInfo = new ManifestInfo(2, App._manifestInfo.manNo);
 
-        await V6Api.AddManifestStatus(manifestInfo);
+        try
+        {
+            await V6Api.AddManifestStatus(manifestInfo);
+        }
+        catch (Exception ex)
+        {
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
     }
 
     private async void jobItemsClicked(object sender, EventArgs args)

@@ -18,7 +18,7 @@ public partial class ManifestListTextPage : ContentPage
 
     /// <summary>
     /// Runs from the constructor without being awaited, so the page is shown before data arrives.
-    /// Any failure in the loop is swallowed, and whatever list was fetched is still bound below.
+    /// A failure in the loop is reported, and whatever list was fetched is still bound below.
     /// </summary>
     private async void LoadUI()
     {
@@ -40,6 +40,14 @@ public partial class ManifestListTextPage : ContentPage
         }
         catch (Exception ex)
         {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
         }
         activityIndicator.IsRunning = false;
         VehiclesListView.ItemsSource = App._manifestList;
@@ -61,7 +69,22 @@ public partial class ManifestListTextPage : ContentPage
         App._manifestInfo = e.Item as ManifestInfo;
         // Reloads the tapped manifest's jobs into App._getJobs before ManifestDetailsPage is
         // created.
-        App._getJobs = await V6Api.GetDriverLegs(App._manifestInfo.manNo, App._manifestInfo.docNo);
+        try
+        {
+            App._getJobs = await V6Api.GetDriverLegs(App._manifestInfo.manNo, App._manifestInfo.docNo);
+        }
+        catch (Exception ex)
+        {
+            activityIndicator.IsRunning = false;
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
+        }
         await base.Navigation.PushAsync(new ManifestDetailsPage());
         activityIndicator.IsRunning = false;
     }

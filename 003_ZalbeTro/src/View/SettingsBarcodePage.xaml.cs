@@ -29,7 +29,7 @@ public partial class SettingsBarcodePage : ContentPage
         else
         {
             var adapter = ble.Adapter;
-            var list = adapter.GetKnownDevicesByIds(null);
+            var list = adapter.BondedDevices;
             foreach (var device in list)
             {
                 cbxBluetoothList.Items.Add(device.Name);

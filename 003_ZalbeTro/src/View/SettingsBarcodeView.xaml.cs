@@ -40,6 +40,8 @@ public partial class SettingsBarcodeView : ContentView
 		if (result is string)
 		{
 			string msg = result as string;
+			// Items can only be added once an earlier device list is let go.
+			cbxBluetoothList.ItemsSource = null;
 			cbxBluetoothList.Items.Add(msg);
             btnBluetoothConnect.IsEnabled = false;
 			labBluetoothStatus.Text = msg;

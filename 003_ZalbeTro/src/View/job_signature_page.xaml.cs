@@ -68,7 +68,7 @@ public partial class JobSignaturePage : ContentPage
 			int h = (int)SignaturePad.Height;
 			// The pad's on-screen size, truncated to whole units, sets the captured image size, so
 			// the image matches what the signer saw.
-			Stream stream = await SignaturePad.GetImageStream(w, h);
+			using Stream stream = await SignaturePad.GetImageStream(w, h);
 			byte[] image = GuiTools.ReadStreamFully(stream);
 			
 			// Only the byte count is used here; the image itself is not kept after the page

@@ -38,22 +38,25 @@ public class AndroidBlueToothService : IBlueToothService
         // Matches on display name, so with two paired devices of the same name the first one
         // returned is used.
         var device = this.bluetoothAdapter?.BondedDevices?.Where(bd => bd?.Name == deviceName)?.FirstOrDefault();
+        BluetoothSocket? s = null;
         try
         {
             // Opens an RFCOMM socket on the Serial Port Profile UUID, the service used by
             // serial-style Bluetooth printers.
-            var s = device?.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
+            s = device?.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
             s?.Connect();
             // The text is sent as UTF-8 bytes with no terminator or printer control codes added.
             var buffer = Encoding.UTF8.GetBytes(text);
             await s?.OutputStream.WriteAsync(buffer, 0, buffer.Length)!;
-            // The socket is closed only after a successful write; if Connect or the write throws,
-            // it is left open.
-            s.Close();
         }
         catch (Exception exp)
         {
             throw exp;
+        }
+        finally
+        {
+            // Closed whether or not Connect and the write succeeded.
+            s?.Close();
         }
     }
     #endregion

@@ -48,22 +48,27 @@ public class BluetoothTest
         // Connect and Read both block the calling thread.
         socket.Connect();
 
-        // Example: Reading data from the device
-        System.IO.Stream inputStream = socket.InputStream;
-        byte[] buffer = new byte[1024];
-        int bytes;
-
-        // The loop ends only when the stream returns 0 bytes. The buffer is reused, so each read
-        // is copied to its own array.
-        while ((bytes = inputStream.Read(buffer, 0, buffer.Length)) > 0)
+        try
         {
-            byte[] data = new byte[bytes];
-            Array.Copy(buffer, data, bytes);
-            // Handle the received data
-            System.Console.WriteLine($"Received Data: {BitConverter.ToString(data)}");
-        }
+            // Example: Reading data from the device
+            System.IO.Stream inputStream = socket.InputStream;
+            byte[] buffer = new byte[1024];
+            int bytes;
 
-        socket.Close();
+            // The loop ends only when the stream returns 0 bytes. The buffer is reused, so each read
+            // is copied to its own array.
+            while ((bytes = inputStream.Read(buffer, 0, buffer.Length)) > 0)
+            {
+                byte[] data = new byte[bytes];
+                Array.Copy(buffer, data, bytes);
+                // Handle the received data
+                System.Console.WriteLine($"Received Data: {BitConverter.ToString(data)}");
+            }
+        }
+        finally
+        {
+            socket.Close();
+        }
     }
 
     public void init()

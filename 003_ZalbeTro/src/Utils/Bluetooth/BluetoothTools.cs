@@ -27,43 +27,53 @@ public class BluetoothTools
         // accept the connection.
         var socket = device.CreateRfcommSocketToServiceRecord(btSerialPortServiceGuid);
         //https://stackoverflow.com/questions/51204107/android-bluetooth-when-to-call-connect
-        socket.Connect();
-        var inputStream = socket.InputStream;
-        var buffer = new byte[1024];
-        StringBuilder lineBuilder = new StringBuilder();
-        // Cancellation is only checked between reads, and Read blocks until data arrives.
-        while (!cts.Token.IsCancellationRequested)
+        try
         {
-            var bytes = inputStream.Read(buffer, 0, buffer.Length);
-            if (bytes > 0)
+            socket.Connect();
+            var inputStream = socket.InputStream;
+            var buffer = new byte[1024];
+            StringBuilder lineBuilder = new StringBuilder();
+            // Cancellation is only checked between reads, and Read blocks until data arrives.
+            while (!cts.Token.IsCancellationRequested)
             {
-                var debug = BitConverter.ToString(buffer, 0, bytes);
-                // Decoding each chunk separately splits a multi-byte UTF-8 character that
-                // straddles two reads into replacement characters.
-                var txt = System.Text.Encoding.UTF8.GetString(buffer, 0, bytes);
-                TextLogger.log("data[" + debug + "]" + txt);
-                lineBuilder.Append(txt);
-                // A line is only emitted when a read chunk ends in CR or LF. If a terminator falls
-                // in the middle of a chunk, the text after it is joined to the next line.
-                if (txt.EndsWith('\r') || txt.EndsWith('\n'))
+                var bytes = inputStream.Read(buffer, 0, buffer.Length);
+                if (bytes > 0)
                 {
-                    var line = lineBuilder.ToString().Trim();
-                    listener.dataReceived("txt:" + line);
-                    TextLogger.log("line:" + line);
-                    lineBuilder.Clear();
+                    var debug = BitConverter.ToString(buffer, 0, bytes);
+                    // Decoding each chunk separately splits a multi-byte UTF-8 character that
+                    // straddles two reads into replacement characters.
+                    var txt = System.Text.Encoding.UTF8.GetString(buffer, 0, bytes);
+                    TextLogger.log("data[" + debug + "]" + txt);
+                    lineBuilder.Append(txt);
+                    // Every line ended by CR or LF is emitted on its own; text after the last
+                    // terminator waits for the next chunk.
+                    var text = lineBuilder.ToString();
+                    int end = text.LastIndexOfAny(new[] { '\r', '\n' });
+                    if (end >= 0)
+                    {
+                        foreach (var line in text.Substring(0, end).Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                        {
+                            listener.dataReceived("txt:" + line.Trim());
+                            TextLogger.log("line:" + line.Trim());
+                        }
+                        lineBuilder.Clear().Append(text.Substring(end + 1));
+                    }
+
                 }
+                else
+                {
+                    // Read returning zero or less is treated as end of stream, and the loop leaves to
+                    // close the socket.
+                    break;
+                }
+            }
 
-            }
-            else
-            {
-                // Read returning zero or less is treated as end of stream, and the loop leaves to
-                // close the socket.
-                break;
-            }
         }
-
-        TextLogger.log("close socket");
-        socket.Close();
+        finally
+        {
+            TextLogger.log("close socket");
+            socket.Close();
+        }
     }
 
     public static string init()
@@ -97,10 +107,13 @@ public class BluetoothTools
 
         var device = deviceList[deviceIndex];
         CancellationTokenSource cts = new CancellationTokenSource();
-        // The call returns at once. Connect and read failures happen inside the task and are never
-        // reported to the caller.
-        Task task = Task.Run(async () => { await connectAndReadDevice(device, listener, cts); },
-            cts.Token);
+        // The call returns at once. Connect and read failures happen inside the task and reach the
+        // listener as a message.
+        Task task = Task.Run(async () =>
+        {
+            try { await connectAndReadDevice(device, listener, cts); }
+            catch (Exception e) { listener.dataReceived("error : " + e.Message); }
+        }, cts.Token);
 
         return null;
 

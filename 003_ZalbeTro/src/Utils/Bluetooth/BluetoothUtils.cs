@@ -74,26 +74,38 @@ public class BluetoothUtils
         
         backgroundTask = Task.Run(async () =>
         {
-            // Connect to the device
-            await adapter.ConnectToDeviceAsync(device);
-
-            // Get the service and characteristic for the SP port
-            IService serviceSp = await device.GetServiceAsync(btSerialPortServiceGuid);
-            IReadOnlyList<ICharacteristic> charSps = await serviceSp.GetCharacteristicsAsync();
-            // Only the first characteristic of the service is read.
-            ICharacteristic charSp = charSps[0];
-
-            // Polls continuously until stopBarcodeScan cancels. Each successful read is decoded as
-            // UTF-8 and passed to the listener on the background thread.
-            while (!cts.Token.IsCancellationRequested)
+            try
             {
-                // Read data from SP port
-                var result = await charSp.ReadAsync();
-                if (result.Item2 == 0) // Assuming 0 is success
+                // Connect to the device
+                await adapter.ConnectToDeviceAsync(device);
+
+                // Get the service and characteristic for the SP port
+                IService serviceSp = await device.GetServiceAsync(btSerialPortServiceGuid);
+                IReadOnlyList<ICharacteristic> charSps = await serviceSp.GetCharacteristicsAsync();
+                // Only the first characteristic of the service is read.
+                ICharacteristic charSp = charSps[0];
+
+                // Polls continuously until stopBarcodeScan cancels. Each successful read is decoded as
+                // UTF-8 and passed to the listener on the background thread.
+                while (!cts.Token.IsCancellationRequested)
                 {
-                    var sp1Data = System.Text.Encoding.UTF8.GetString(result.Item1);
-                    listener.dataReceived(sp1Data);
+                    // Read data from SP port
+                    var result = await charSp.ReadAsync();
+                    if (result.Item2 == 0) // Assuming 0 is success
+                    {
+                        var sp1Data = System.Text.Encoding.UTF8.GetString(result.Item1);
+                        listener.dataReceived(sp1Data);
+                    }
                 }
+            }
+            catch (System.Exception e)
+            {
+                // A failed connection or read is passed on as a message, as loadPairedDeviceList does.
+                listener.dataReceived("error : " + e.Message);
+            }
+            finally
+            {
+                await adapter.DisconnectDeviceAsync(device);
             }
         }, cts.Token);
     }
