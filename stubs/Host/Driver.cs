@@ -23,7 +23,7 @@ public class Driver
     public Driver(Action<string> output = null)
     {
         this.output = output ?? (_ => { });
-        Loop = new MainLoop { OnError = e => Print("[error] " + e.GetBaseException().Message), Waiting = () => dialogs.Count > 0 };
+        Loop = new MainLoop { OnError = e => Print("[error] " + e.GetBaseException().Message), Waiting = () => dialogs.Count > 0 || Window?.Page != null && AlertPending(CurrentPage) };
         Device.Install(Print);
         MainActivity.ReadBarcode = () =>
         {
@@ -137,12 +137,24 @@ public class Driver
 
     void Settle()
     {
-        Loop.RunUntilIdle();
-        ShareStack();
-        foreach (var element in Elements(CurrentPage)) SetPlatformEnabled(element);
-        if (CurrentPage.Window == null)
-            typeof(VisualElement).GetInterface("Microsoft.Maui.Controls.IWindowController").GetProperty("Window").SetValue(CurrentPage, Window);
+        // An alert a page raised before it was shown waits for the page's window; it runs once the
+        // page is shown, and its handler may move on to another page, which is shown in turn.
+        const BindingFlags inner = BindingFlags.Instance | BindingFlags.NonPublic;
+        while (true)
+        {
+            Loop.RunUntilIdle();
+            ShareStack();
+            var shown = CurrentPage;
+            if (shown.Window == null)
+                typeof(VisualElement).GetInterface("Microsoft.Maui.Controls.IWindowController").GetProperty("Window").SetValue(shown, Window);
+            foreach (var element in Elements(shown)) SetPlatformEnabled(element);
+            if (!AlertPending(shown)) return;
+            typeof(Page).GetMethod("FlushPendingActions", inner).Invoke(shown, new object[] { null, EventArgs.Empty });
+        }
     }
+
+    static bool AlertPending(Page page) =>
+        ((List<Action>)typeof(Page).GetField("_pendingActions", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page)).Count > 0;
 
     /// <summary>
     /// As the shell section does on the device, every pushed page navigates on the one stack it was
