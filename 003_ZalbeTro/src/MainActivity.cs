@@ -42,8 +42,10 @@ namespace ZalbeTro
                 // Must stay paired with the UnregisterReceiver in OnDestroy.
                 RegisterReceiver(myDataReceiver, aFilter); //Register Receiver
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // Without the reader no scan arrives, so the user is told at once.
+                Android.Widget.Toast.MakeText(this, "Scanner could not start: " + ex.Message, Android.Widget.ToastLength.Long).Show();
             }
         }
 
