@@ -117,7 +117,9 @@ public class JobTests
         using var other = new HttpClient();
         const string job = "tap Manifests|pick VehiclesListView 1|pick list1 ";
         foreach (var (before, after) in new[] { ("", "tap Manifests"), ("tap Manifests|pick VehiclesListView 1", "tap START|answer Yes"),
-            (job + "1", "tap Photos"), (job + "1", "tap back_arrow"), (job + "1|tap FINISH", "scan ZZZ"), (job + "1|tap FINISH", "scan ART0001"),
+            (job + "1", "tap Photos"), (job + "1", "tap back_arrow"), (job + "1", "tap FINISH"), (job + "2", "tap FINISH"),
+            (job + "1|tap FINISH|type firstName Ann", "tap SUBMIT"), (job + "2|tap FINISH|type firstName Ann", "tap SUBMIT"),
+            (job + "2|tap FUTILE|pick picker 3", "tap SUBMIT"), (job + "1|tap FINISH", "scan ZZZ"), (job + "1|tap FINISH", "scan ART0001"),
             (job + "2|tap FINISH", "scan ART0003"), (job + "1|tap FINISH|tap Photos", "tap camera.png") })
         {
             var host = server.LogIn();

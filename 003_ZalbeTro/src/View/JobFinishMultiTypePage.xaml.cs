@@ -35,23 +35,38 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
         int totalDeliveryCompletedItems = 0;
         int totalPickUpCompletedItems = 0;
         App._ConsignmentItems = App._getJobs.items.Where(x => App._selectedJob.GroupJobs.Any(j => x.ConsignmentId == Convert.ToInt32(j.ConsignmentId))).ToList();
-        // Uses JobsCount as the bound while indexing GroupJobs, so JobsCount must not exceed
-        // GroupJobs.Count.
-        for (int i = 0; i < App._selectedJob.JobsCount; i++)
+        try
         {
+            // Uses JobsCount as the bound while indexing GroupJobs, so JobsCount must not exceed
+            // GroupJobs.Count.
+            for (int i = 0; i < App._selectedJob.JobsCount; i++)
+            {
 
-            if (App._selectedJob.GroupJobs[i].LegTypeDisplay == "P")
-            {
-                totalPickUpItems += App._selectedJob.GroupJobs[i].Items.Count();
-                // One server call per job, made in sequence, so load time grows with the size of
-                // the group.
-                totalPickUpCompletedItems += await V6Api.GetItemScanCount((int)App._selectedJob.GroupJobs[i].legId);
+                if (App._selectedJob.GroupJobs[i].LegTypeDisplay == "P")
+                {
+                    totalPickUpItems += App._selectedJob.GroupJobs[i].Items.Count();
+                    // One server call per job, made in sequence, so load time grows with the size of
+                    // the group.
+                    totalPickUpCompletedItems += await V6Api.GetItemScanCount((int)App._selectedJob.GroupJobs[i].legId);
+                }
+                else
+                {
+                    totalDeliveryItems += App._selectedJob.GroupJobs[i].Items.Count();
+                    totalDeliveryCompletedItems += await V6Api.GetItemScanCount((int)App._selectedJob.GroupJobs[i].legId);
+                }
             }
-            else
+        }
+        catch (Exception ex)
+        {
+            // A failed count load is reported as the page's other server calls are.
+            if (ex.Message == "Session was killed")
             {
-                totalDeliveryItems += App._selectedJob.GroupJobs[i].Items.Count();
-                totalDeliveryCompletedItems += await V6Api.GetItemScanCount((int)App._selectedJob.GroupJobs[i].legId);
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
             }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+            return;
         }
         countName.Text = string.Format("{0} {1}", "of", totalDeliveryItems);
         countName2.Text = string.Format("{0} {1}", "of", totalPickUpItems);
@@ -311,34 +326,47 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
     /// <param name="args"></param>
     private async void FinalSubmit(object sender, EventArgs args)
     {
-        // Only a null Text is rejected here, so an empty or whitespace name can still pass.
-        if (firstName.Text == null)
+        try
         {
-            await DisplayAlert("Error", "Please enter recipient name",
-           "OK");
-            return;
-        }
-        else
-        {
-           var sign = await V6Api.GetSignature((int)App._selectedJob.GroupJobs[0].legId);
-            if (sign == null)
+            // Only a null Text is rejected here, so an empty or whitespace name can still pass.
+            if (firstName.Text == null)
             {
-                await DisplayAlert("Alert", "Signature is required", "OK");
+                await DisplayAlert("Error", "Please enter recipient name",
+               "OK");
                 return;
             }
-        }
+            else
+            {
+               var sign = await V6Api.GetSignature((int)App._selectedJob.GroupJobs[0].legId);
+                if (sign == null)
+                {
+                    await DisplayAlert("Alert", "Signature is required", "OK");
+                    return;
+                }
+            }
 
-        // The first and second names are joined with no separator, so "Ann" and "Lee" become
-        // "AnnLee".
-        string fullName = secondName.Text != null ? string.Format(firstName.Text + secondName.Text) : firstName.Text;
-        // Adds one "Final Submit" entry per consignment in order. If one call fails, the entries
-        // for the jobs after it are not sent, and no navigation follows afterwards.
-        for (int i = 0; i < App._selectedJob.JobsCount; i++)
+            // The first and second names are joined with no separator, so "Ann" and "Lee" become
+            // "AnnLee".
+            string fullName = secondName.Text != null ? string.Format(firstName.Text + secondName.Text) : firstName.Text;
+            // Adds one "Final Submit" entry per consignment in order. If one call fails, the entries
+            // for the jobs after it are not sent and the failure is shown. No navigation follows.
+            for (int i = 0; i < App._selectedJob.JobsCount; i++)
+            {
+                Jobtrackings jobtrackings = new(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Final Submit",
+                App.UserName, App._selectedJob.GroupJobs[i].RefNumber, fullName, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
+                await V6Api.AddJobtrackings(jobtrackings);
+            }
+
+        }
+        catch (Exception ex)
         {
-            Jobtrackings jobtrackings = new(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Final Submit",
-            App.UserName, App._selectedJob.GroupJobs[i].RefNumber, fullName, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
-            await V6Api.AddJobtrackings(jobtrackings);
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
         }
-
     }
 }

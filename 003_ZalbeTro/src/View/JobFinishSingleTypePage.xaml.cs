@@ -28,38 +28,52 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         App._ConsignmentItems = new List<JobItem>();
         name.Text = ( App._selectedJob.LegDisplay == "D" ||  App._selectedJob.LegDisplay == "DD") ? "Delivered" : "Picked Up";
         name2.Text = (App._selectedJob.LegDisplay == "D" ||  App._selectedJob.LegDisplay == "DD") ? "Delivered items" : "Picked Up items";
-        // "D" legs, and "P" legs grouping two or more jobs, sum over every grouped job. "DD" and a
-        // single "P" take the else branch, which reads only GroupJobs[0].
-        if(App._selectedJob.LegDisplay == "D" || ( App._selectedJob.LegDisplay == "P" && App._selectedJob.JobsCount >= 2 ))
+        try
         {
-            foreach (var job in App._selectedJob.GroupJobs)
+            // "D" legs, and "P" legs grouping two or more jobs, sum over every grouped job. "DD" and a
+            // single "P" take the else branch, which reads only GroupJobs[0].
+            if(App._selectedJob.LegDisplay == "D" || ( App._selectedJob.LegDisplay == "P" && App._selectedJob.JobsCount >= 2 ))
             {
-                totalCount += job.Items.Count();
-                // Consignment ids are compared as integers, so Convert.ToInt32 throws if a
-                // ConsignmentId is not numeric.
-                var items = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(job.ConsignmentId)).ToList();
-                App._ConsignmentItems.AddRange(items);
-            }    
+                foreach (var job in App._selectedJob.GroupJobs)
+                {
+                    totalCount += job.Items.Count();
+                    // Consignment ids are compared as integers, so Convert.ToInt32 throws if a
+                    // ConsignmentId is not numeric.
+                    var items = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(job.ConsignmentId)).ToList();
+                    App._ConsignmentItems.AddRange(items);
+                }    
 
-            // For example, three jobs with 2, 4 and 1 items show "of 7".
-            countName2.Text = string.Format("{0} {1}", "of" , totalCount);
+                // For example, three jobs with 2, 4 and 1 items show "of 7".
+                countName2.Text = string.Format("{0} {1}", "of" , totalCount);
 
-            // The bound is JobsCount, so GroupJobs must hold at least that many entries.
-            for (var i = 0; i < App._selectedJob.JobsCount; i++)
+                // The bound is JobsCount, so GroupJobs must hold at least that many entries.
+                for (var i = 0; i < App._selectedJob.JobsCount; i++)
+                {
+                    App._itemsCompletCount = App._itemsCompletCount + await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
+
+                }
+                entry2.Text = App._itemsCompletCount.ToString();
+            }
+            else
             {
-                App._itemsCompletCount = App._itemsCompletCount + await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
+                // Keeps only the first space-separated token of ItemCount, so "5 items" shows "of 5".
+                countName2.Text = string.Format("{0} {1}", "of", App._selectedJob.ItemCount.ToString().Split(' ')[0]);
+                App._itemsCompletedCount = await GetItemScanCount(App._selectedJob.GroupJobs[0].legId.Value);
+                App._ConsignmentItems = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId)).ToList();
+                entry2.Text = App._itemsCompletedCount.ToString(); ;
 
             }
-            entry2.Text = App._itemsCompletCount.ToString();
         }
-        else
+        catch (Exception ex)
         {
-            // Keeps only the first space-separated token of ItemCount, so "5 items" shows "of 5".
-            countName2.Text = string.Format("{0} {1}", "of", App._selectedJob.ItemCount.ToString().Split(' ')[0]);
-            App._itemsCompletedCount = await GetItemScanCount(App._selectedJob.GroupJobs[0].legId.Value);
-            App._ConsignmentItems = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId)).ToList();
-            entry2.Text = App._itemsCompletedCount.ToString(); ;
-
+            // A failed count load is reported as the page's other server calls are.
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
         }
 
     }
@@ -135,21 +149,34 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
             return;  
         }
 
-        // The signature is fetched from the server again, so submission needs a signature saved
-        // there, not just one captured on screen.
-        var sign = await GetSignature(App._selectedJob.GroupJobs[0].legId.Value);
-        if(sign == null)
+        try
         {
-            await DisplayAlert("Alert", "Signature is required", "OK");
-            return;
-        }
+            // The signature is fetched from the server again, so submission needs a signature saved
+            // there, not just one captured on screen.
+            var sign = await GetSignature(App._selectedJob.GroupJobs[0].legId.Value);
+            if(sign == null)
+            {
+                await DisplayAlert("Alert", "Signature is required", "OK");
+                return;
+            }
         
-        // The names are joined with no separator, so "Ann" and "Lee" give "AnnLee".
-        string fullName = secondName.Text != null ? string.Format(firstName.Text + secondName.Text) : firstName.Text;
-        Jobtrackings finalSubmitted = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Final Submit",App.UserName, App._selectedJob.GroupJobs[0].RefNumber, fullName, App._selectedJob.GroupJobs[0].RefNumber, (byte[])null, (string)null,App._selectedJob.GroupJobs[0].legId);
+            // The names are joined with no separator, so "Ann" and "Lee" give "AnnLee".
+            string fullName = secondName.Text != null ? string.Format(firstName.Text + secondName.Text) : firstName.Text;
+            Jobtrackings finalSubmitted = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Final Submit",App.UserName, App._selectedJob.GroupJobs[0].RefNumber, fullName, App._selectedJob.GroupJobs[0].RefNumber, (byte[])null, (string)null,App._selectedJob.GroupJobs[0].legId);
 
-        await AddJobtrackings(finalSubmitted);
+            await AddJobtrackings(finalSubmitted);
 
+        }
+        catch (Exception ex)
+        {
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
+        }
     }
 
     async void DisplayItemDetails(System.Object sender, EventArgs args)

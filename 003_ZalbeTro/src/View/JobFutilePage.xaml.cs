@@ -84,23 +84,36 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
             await DisplayAlert("Error", "Please select a reason", "OK");
             return;
         }
-        // Group submit loops JobsCount times but indexes GroupJobs, so JobsCount must not exceed
-        // GroupJobs.Count. Records are posted one at a time in list order, each awaited before the
-        // next.
-        if (App._selectedJob.JobsCount > 1)
+        try
         {
-            for (int i = 0; i < App._selectedJob.JobsCount; i++)
+            // Group submit loops JobsCount times but indexes GroupJobs, so JobsCount must not exceed
+            // GroupJobs.Count. Records are posted one at a time in list order, each awaited before the
+            // next.
+            if (App._selectedJob.JobsCount > 1)
             {
-                // RefNumber fills two arguments, and the notes entry is not sent.
-                Jobtrackings jobt = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[i].RefNumber, App._pickerData, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
-                await V6Api.AddJobtrackings(jobt);
+                for (int i = 0; i < App._selectedJob.JobsCount; i++)
+                {
+                    // RefNumber fills two arguments, and the notes entry is not sent.
+                    Jobtrackings jobt = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[i].RefNumber, App._pickerData, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
+                    await V6Api.AddJobtrackings(jobt);
+                }
+            }
+            else
+            {
+                // Single job is read from GroupJobs[0], so GroupJobs needs at least one entry.
+                Jobtrackings jobtracking = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[0].RefNumber, App._pickerData, App._selectedJob.GroupJobs[0].RefNumber, null, null, App._selectedJob.GroupJobs[0].legId);
+                await V6Api.AddJobtrackings(jobtracking);
             }
         }
-        else
+        catch (Exception ex)
         {
-            // Single job is read from GroupJobs[0], so GroupJobs needs at least one entry.
-            Jobtrackings jobtracking = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[0].RefNumber, App._pickerData, App._selectedJob.GroupJobs[0].RefNumber, null, null, App._selectedJob.GroupJobs[0].legId);
-            await V6Api.AddJobtrackings(jobtracking);
+            if (ex.Message == "Session was killed")
+            {
+                await DisplayAlert("Error", "Session was killed", "OK");
+                await Navigation.PushAsync(new LoginPage());
+                return;
+            }
+            await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
         }
     }
 }
