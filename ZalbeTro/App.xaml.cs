@@ -109,7 +109,7 @@ namespace ZalbeTro
         /// changed in this class.
         /// </summary>
         internal static int _itemsCompletedCount;
-        internal static int _itemsCompletCount;
+        internal static int _groupItemsCompletedCount;
         internal static string _pickerData;
 
         public static List<TransportEvent> transportEventList;

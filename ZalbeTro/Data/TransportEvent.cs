@@ -37,7 +37,7 @@ public class TransportEvent {
         var dateTime = DateTime.Now; 
         this.Time = dateTime;
         
-        this.DisplayText = this.Name + "\n" + TimeTools.format(dateTime, "yyyy-MM-dd HH:mm");
+        this.DisplayText = this.Name + "\n" + TimeTools.format(dateTime, TimeTools.FORMAT_DATETIME_SHORT);
         this.EventColor = Colors.Green;
     }
 }

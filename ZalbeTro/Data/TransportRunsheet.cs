@@ -35,7 +35,7 @@ public class TransportRunsheet {
         Location = location;
         // Only the exact, case-sensitive "Local" gets gold and the loading image; any other type,
         // null included, falls through to cyan and unloading.
-        if ("Local".Equals(TypeName)) {
+        if (Consts.TransportRunsheet_Local.Equals(TypeName)) {
             TypeColor = Colors.Gold;
             TypeImage = "loading.png";
         } else {

@@ -32,7 +32,7 @@ public class TransportTask {
         Phone = phone;
         // Only the exact, case-sensitive "Pickup" gets gold and the loading image; every other
         // type, null included, is treated as a drop-off.
-        if ("Pickup".Equals(TypeName)) {
+        if (Consts.TransportTask_Pickup.Equals(TypeName)) {
             TypeColor = Colors.Gold;
             TypeImage = "loading.png";
         } else {

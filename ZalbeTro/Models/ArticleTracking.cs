@@ -45,7 +45,7 @@ public class ArticleTracking
     /// </summary>
     public string weight
     {
-        get => $"{"Weight:"} {ItemWt}{"kg"}";
+        get => $"Weight: {ItemWt}kg";
         set
         {
 
@@ -53,7 +53,7 @@ public class ArticleTracking
     }
     public string volume
     {
-        get => $"{"Volume:"} {ItemVol}{"m3"}";
+        get => $"Volume: {ItemVol}m3";
         set
         {
 
@@ -62,7 +62,7 @@ public class ArticleTracking
     public string carrier
     {
         // Shows the trailer number under the label "Carrier".
-        get => $"{"Carrier:"} {TrailerNo}";
+        get => $"Carrier: {TrailerNo}";
         set
         {
 
@@ -71,7 +71,7 @@ public class ArticleTracking
     public string consignment
     {
         // Uses the consignment reference text, not the document number.
-        get => $"{"Consignment : "} {ConRefNo}";
+        get => $"Consignment :  {ConRefNo}";
         set
         {
 
@@ -79,7 +79,7 @@ public class ArticleTracking
     }
     public string manifest
     {
-        get => $"{"Manifest : "} {ManRefNo}";
+        get => $"Manifest :  {ManRefNo}";
         set
         {
 

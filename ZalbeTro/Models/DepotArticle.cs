@@ -41,7 +41,7 @@ public class DepotArticle
     }
     public string weight
     {
-        get => $"{"Weight:"} {ItemWt}{"kg"}";
+        get => $"Weight: {ItemWt}kg";
         set
         {
 
@@ -49,7 +49,7 @@ public class DepotArticle
     }
     public string volume
     {
-        get => $"{"Volume:"} {ItemVol}{"m3"}";
+        get => $"Volume: {ItemVol}m3";
         set
         {
 
@@ -60,7 +60,7 @@ public class DepotArticle
     /// </summary>
     public string conDoc
     {
-        get => $"{"Consignment:"} {ConDocNo}";
+        get => $"Consignment: {ConDocNo}";
         set
         {
 
@@ -68,7 +68,7 @@ public class DepotArticle
     }
     public string manDoc
     {
-        get => $"{"Manifest:"} {ManDocNo}";
+        get => $"Manifest: {ManDocNo}";
         set
         {
 
@@ -76,7 +76,7 @@ public class DepotArticle
     }
     public string depot
     {
-        get => $"{"Depot:"} {DepotCode}";
+        get => $"Depot: {DepotCode}";
         set
         {
 
@@ -84,7 +84,7 @@ public class DepotArticle
     }
     public string bayLoc
     {
-        get => $"{"Bay:"} {Bay}";
+        get => $"Bay: {Bay}";
         set
         {
 

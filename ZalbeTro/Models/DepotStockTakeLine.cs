@@ -15,7 +15,7 @@ public class DepotStockTakeLine
     /// </summary>
     public string? expectedDepot
     {
-        get => $"{"Expected at:"} {depot}";
+        get => $"Expected at: {depot}";
         set
         {
 

@@ -35,7 +35,7 @@ public class MissingArticle
     }
     public string weight
     {
-        get => $"{"Weight:"} {ItemWt}{"kg"}";
+        get => $"Weight: {ItemWt}kg";
         set
         {
 
@@ -43,7 +43,7 @@ public class MissingArticle
     }
     public string volume
     {
-        get => $"{"Volume:"} {ItemVol}{"m3"}";
+        get => $"Volume: {ItemVol}m3";
         set
         {
 

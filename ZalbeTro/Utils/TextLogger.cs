@@ -49,7 +49,7 @@ public class TextLogger
             setUpLogFile();
             if (text is null) text = "null";
             // Without a file that could be opened the line is dropped; the next call tries again.
-            logFileWriter?.WriteLine(DateTime.Now.ToString("HH:mm:ss.fff") + ":" + text);
+            logFileWriter?.WriteLine(DateTime.Now.ToString(TimeTools.FORMAT_TIMESTAMP) + ":" + text);
 
             // Flushes after each line so the text is already on disk if the app stops.
             logFileWriter?.Flush();

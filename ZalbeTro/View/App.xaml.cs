@@ -138,7 +138,7 @@ public partial class App : Application
 
 
     internal static int _itemsCompletedCount;
-    internal static int _itemsCompletCount;
+    internal static int _groupItemsCompletedCount;
     internal static string _pickerData;
 
     #region Transport Tasks
@@ -194,7 +194,7 @@ public partial class App : Application
         // We have not as yet managed to connect with v6 so we will create a local task temporarily 
         List<TransportItem> items = V6Api.GetItemsForTask(1);
         // Uses the same id 1 that was passed to GetItemsForTask, so the task and its items match.
-        transportTask = new TransportTask(1, "Pickup", "CN0001", "1 Coast Ave", "Sunshine Coast", "John Smith", "0412345678", items);
+        transportTask = new TransportTask(1, Consts.TransportTask_Pickup, "CN0001", "1 Coast Ave", "Sunshine Coast", "John Smith", "0412345678", items);
         transportRunsheet = new TransportRunsheet(transportTask.Id, Consts.TransportRunsheet_Local, transportTask.RefNo, transportTask.Contact, transportTask.Address, transportTask.Location, new List<TransportTask> { transportTask });
 
         // Each lookup list replaces the static field outright. A screen still holding the old list

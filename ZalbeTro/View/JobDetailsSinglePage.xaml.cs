@@ -19,7 +19,7 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
         // registered before.
         App.barcodeScanningDeviceListener = this;
         title.Text = App._selectedJob.Customer;
-        conRef.Text = App._selectedJob.JobId.ToString();
+        conRef.Text = App._selectedJob.JobId;
         legTypeDisplay.Text = App._selectedJob.LegDisplay;
         customer_name.Text = App._selectedJob.Customer;
         address.Text = App._selectedJob.Street;
@@ -27,12 +27,12 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
         // GroupJobs[0] supplies phone, instructions, sender, receiver and leg id, so the selected
         // job must have at least one group job. A "D" leg dials the receiver; every other leg
         // dials the sender.
-        phone.Text = App._selectedJob.LegDisplay == "D" ? App._selectedJob.GroupJobs[0].RecieverContactPhone : App._selectedJob.GroupJobs[0].SenderContactPhone;
         string phonenum = App._selectedJob.LegDisplay == "D" ? App._selectedJob.GroupJobs[0].RecieverContactPhone : App._selectedJob.GroupJobs[0].SenderContactPhone;
-        instructions.Text = App._selectedJob.GroupJobs[0].SpecialInstructions == null ? "" : App._selectedJob.GroupJobs[0].SpecialInstructions.ToString();
+        phone.Text = phonenum;
+        instructions.Text = App._selectedJob.GroupJobs[0].SpecialInstructions ?? "";
         // Only the text before the first space is shown, so a count that formats as "3 items"
         // displays as "3".
-        count.Text = App._selectedJob.ItemCount.ToString().Split(' ')[0];
+        count.Text = App._selectedJob.ItemCount.Split(' ')[0];
         name.Text = App._selectedJob.LegDisplay == "D" ? "Delivery Details" : "Pickup Details";
         // Colour follows the leg code: D orange, P light green, LINEHAUL light pink, and any other
         // value blue.
@@ -48,8 +48,8 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
         phone.GestureRecognizers.Add(tapnum);
 
 
-        sender.Text = $"{"Sender :"} {App._selectedJob.GroupJobs[0].SenderName}";
-        reciever.Text = $"{"Receiver :"} {App._selectedJob.GroupJobs[0].ReceiverName}";
+        sender.Text = $"Sender : {App._selectedJob.GroupJobs[0].SenderName}";
+        reciever.Text = $"Receiver : {App._selectedJob.GroupJobs[0].ReceiverName}";
     }
 
     public async void PlacePhoneCall(String number) {
@@ -78,25 +78,25 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
     private async void DisplayItemDetails(object sender, EventArgs args)
     {
         App._ConsignmentItems = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId)).ToList();
-        await Navigation.PushAsync(new View.JobItemScanPage());
+        await Navigation.PushAsync(new JobItemScanPage());
     }
 
     private async void BackButton(object sender, EventArgs args)
     {
         // Back pushes a fresh manifest page rather than popping, so the navigation stack grows
         // with each round trip.
-        await  Navigation.PushAsync(new View.ManifestDetailsPage());
+        await  Navigation.PushAsync(new ManifestDetailsPage());
     }
     
 
     private async void OnFinishClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new View.JobFinishSingleTypePage());
+        await Navigation.PushAsync(new JobFinishSingleTypePage());
     }
 
     private async void OnFutileClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new View.JobFutilePage());
+        await Navigation.PushAsync(new JobFutilePage());
     }
 
     public void OnScanBtnClicked(object sender, EventArgs e)
@@ -131,15 +131,15 @@ public partial class JobDetailsSinglePage : ContentPage , BarcodeScanningDeviceL
             return;
         }
         activityIndicator.IsRunning = false;
-        await Navigation.PushAsync(new View.JobPhotoPage());
+        await Navigation.PushAsync(new JobPhotoPage());
     }
 
     private async void serviceClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new View.JobServicePage());
+        await Navigation.PushAsync(new JobServicePage());
     }
     private async void alertClicked(object sender, EventArgs args)
     {
-        await Navigation.PushAsync(new View.JobEnroutePage());
+        await Navigation.PushAsync(new JobEnroutePage());
     }
 }

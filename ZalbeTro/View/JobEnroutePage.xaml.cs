@@ -3,6 +3,7 @@ using System;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Graphics;
 using Microsoft.Maui.Layouts;
+using ZalbeTro.Data;
 using ZalbeTro.Utils;
 
 
@@ -36,9 +37,9 @@ public partial class JobEnroutePage : ContentPage
         int nbr =Tools.toInt(btn.CommandParameter);
         // Only the exact, case-sensitive TypeName "Pickup" picks "Sender"; any other value,
         // including a differently cased one, is treated as a drop-off.
-        string pp = "Pickup".Equals(App.transportTask.TypeName) ? "Sender" : "Receiver";
+        string recipient = Consts.TransportTask_Pickup.Equals(App.transportTask.TypeName) ? "Sender" : "Receiver";
 
-        await DisplayAlert("Send notification to " + pp , "I will arrive in around " + nbr +" minutes !", "Ok");
+        await DisplayAlert("Send notification to " + recipient , "I will arrive in around " + nbr +" minutes !", "Ok");
         // Pops only after the alert is dismissed.
         await Navigation.PopAsync();
     }

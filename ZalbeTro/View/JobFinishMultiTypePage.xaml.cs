@@ -227,7 +227,7 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
                 // Reached only when the code matches no item of this job. A non-null article from
                 // the server means the barcode is known but belongs elsewhere; null means it is
                 // not recognised at all.
-                var articleCon = await LongRunningMethod(barcode);
+                var articleCon = await FindArticleWithNoManifest(barcode);
                 if (articleCon == null)
                 {
                     await DisplayAlert("Error", "Wrong item", "OK");
@@ -268,11 +268,9 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
                 if (result)
                 {
                     
-                    // Looks up the item again by the same barcode so its ConsignmentId can find
-                    // the owning job in the group, whose consignment, leg and reference go into
-                    // the tracking entry.
-                    JobItem job = App._ConsignmentItems.Where(x => x.ScanId.Equals(barcode) || x.ScanId2.Equals(barcode)).FirstOrDefault();
-                    Job connote = App._selectedJob.GroupJobs.Where(x => x.ConsignmentId == job.ConsignmentId).FirstOrDefault();
+                    // The scanned item's ConsignmentId finds the owning job in the group, whose
+                    // consignment, leg and reference go into the tracking entry.
+                    Job connote = App._selectedJob.GroupJobs.Where(x => x.ConsignmentId == scannedItem.ConsignmentId).FirstOrDefault();
                     Jobtrackings jobtracking = new((int)connote.ConsignmentId, 0, "Task Item Scan",
                     App.UserName, barcode, connote.LegType, connote.RefNumber, null, App.UserName, connote.legId);
                     try
@@ -314,7 +312,7 @@ public partial class JobFinishMultiTypePage : ContentPage, BarcodeScanningDevice
     /// </summary>
     /// <param name="barcode"></param>
     /// <returns></returns>
-    private async Task<Jobtrackings> LongRunningMethod(string barcode)
+    private async Task<Jobtrackings> FindArticleWithNoManifest(string barcode)
     {
         return await V6Api.GetArticlesWithNoManifest(barcode);
     }

@@ -15,11 +15,11 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         // Registers this page as the receiver of hardware scans, so barcodes read while it is open
         // go to OnBarcodeScan. The page constructed most recently replaces any earlier listener.
         App.barcodeScanningDeviceListener = this;
-        // Two counters are kept. The grouped path in LoadUI fills _itemsCompletCount and the
-        // single path fills _itemsCompletedCount. Both start at zero so a previous job's totals
+        // Two counters are kept. The grouped path in LoadUI fills _groupItemsCompletedCount and
+        // the single path fills _itemsCompletedCount. Both start at zero so a previous job's totals
         // never show.
         App._itemsCompletedCount = 0;
-        App._itemsCompletCount = 0;
+        App._groupItemsCompletedCount = 0;
         LoadUI();
     }
 
@@ -49,18 +49,18 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
                 // The bound is JobsCount, so GroupJobs must hold at least that many entries.
                 for (var i = 0; i < App._selectedJob.JobsCount; i++)
                 {
-                    App._itemsCompletCount = App._itemsCompletCount + await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
+                    App._groupItemsCompletedCount += await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
 
                 }
-                entry2.Text = App._itemsCompletCount.ToString();
+                entry2.Text = App._groupItemsCompletedCount.ToString();
             }
             else
             {
                 // Keeps only the first space-separated token of ItemCount, so "5 items" shows "of 5".
-                countName2.Text = string.Format("{0} {1}", "of", App._selectedJob.ItemCount.ToString().Split(' ')[0]);
+                countName2.Text = string.Format("{0} {1}", "of", App._selectedJob.ItemCount.Split(' ')[0]);
                 App._itemsCompletedCount = await GetItemScanCount(App._selectedJob.GroupJobs[0].legId.Value);
                 App._ConsignmentItems = App._getJobs.items.Where(x => x.ConsignmentId == Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId)).ToList();
-                entry2.Text = App._itemsCompletedCount.ToString(); ;
+                entry2.Text = App._itemsCompletedCount.ToString();
 
             }
         }
@@ -162,7 +162,7 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         
             // The names are joined with no separator, so "Ann" and "Lee" give "AnnLee".
             string fullName = secondName.Text != null ? string.Format(firstName.Text + secondName.Text) : firstName.Text;
-            Jobtrackings finalSubmitted = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Final Submit",App.UserName, App._selectedJob.GroupJobs[0].RefNumber, fullName, App._selectedJob.GroupJobs[0].RefNumber, (byte[])null, (string)null,App._selectedJob.GroupJobs[0].legId);
+            Jobtrackings finalSubmitted = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Final Submit",App.UserName, App._selectedJob.GroupJobs[0].RefNumber, fullName, App._selectedJob.GroupJobs[0].RefNumber, null, null, App._selectedJob.GroupJobs[0].legId);
 
             await AddJobtrackings(finalSubmitted);
 
@@ -208,7 +208,6 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
 
     public void OnBarcodeScan(string barcode)
     {
-        // Call your existing ValidateBarcode method
         ValidateBarcode(barcode);
     }
     public async void ValidateBarcode(string barcode)
@@ -222,10 +221,9 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         // item is unknown. Any other result means the item belongs to another job.
         if (scannedItem == null)
         {
-            // Long-running identifier
             try
             {
-                var articleCon = await LongRunningMethod(barcode);
+                var articleCon = await FindArticleWithNoManifest(barcode);
                 
                 if (articleCon == null)
                 {
@@ -255,7 +253,7 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         }
 
         // Duplicate scans are stopped here, before the item is marked or tracked a second time.
-        if(scannedItem.isScanned == true)
+        if(scannedItem.isScanned)
         {
             await DisplayAlert("Alert", "Item has already been scanned", "OK");
             activityIndicator.IsRunning = false;
@@ -264,11 +262,11 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         // The tracking record and count refresh below run only when ItemScanned reports success.
         bool result = App._getJobs.ItemScanned(barcode, App.UserName, "");
 
-        if (result == true)
+        if (result)
         {
             // The tracking goes to the grouped job that owns the scanned item.
             var job = App._selectedJob.GroupJobs.First(x => Convert.ToInt32(x.ConsignmentId) == scannedItem.ConsignmentId);
-            Jobtrackings itemScanTracking = new Jobtrackings(Convert.ToInt32(job.ConsignmentId), 0, "Task Item Scan", App.UserName, barcode, job.LegType, job.RefNumber, (byte[])null, App.UserName, job.legId);
+            Jobtrackings itemScanTracking = new Jobtrackings(Convert.ToInt32(job.ConsignmentId), 0, "Task Item Scan", App.UserName, barcode, job.LegType, job.RefNumber, null, App.UserName, job.legId);
 
             try
             {
@@ -276,10 +274,10 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
                 // The count is reloaded from the server for the same legs that LoadUI counted.
                 if (App._selectedJob.LegDisplay == "D" || (App._selectedJob.LegDisplay == "P" && App._selectedJob.JobsCount >= 2))
                 {
-                    App._itemsCompletCount = 0;
+                    App._groupItemsCompletedCount = 0;
                     for (var i = 0; i < App._selectedJob.JobsCount; i++)
-                        App._itemsCompletCount += await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
-                    entry2.Text = App._itemsCompletCount.ToString();
+                        App._groupItemsCompletedCount += await GetItemScanCount(App._selectedJob.GroupJobs[i].legId.Value);
+                    entry2.Text = App._groupItemsCompletedCount.ToString();
                 }
                 else
                 {
@@ -308,7 +306,7 @@ public partial class JobFinishSingleTypePage : ContentPage, BarcodeScanningDevic
         }
     }
 
-    private async Task<Jobtrackings> LongRunningMethod(string barcode)
+    private async Task<Jobtrackings> FindArticleWithNoManifest(string barcode)
     {
         return await GetArticlesWithNoManifest(barcode);
     }

@@ -1,6 +1,5 @@
 using EntityModel.DriverAppModels;
 using ZalbeTro.RestApi;
-using ZalbeTro.View;
 
 namespace ZalbeTro.View;
 
@@ -100,23 +99,23 @@ public partial class LoginPage : ContentPage
         try
         {
 
-            var c = await V6Api.Login(username.Text, password.Text);
-            if (c.success == true)
+            var loginResponse = await V6Api.Login(username.Text, password.Text);
+            if (loginResponse.success)
             {
                 Preferences.Set("servername", this.server.Text);
-                App.UserName = c.authDetails.username;
-                V6Api.apiAuthToken = c.authDetails.authToken;
-                V6Api.carrierId = c.DriverUserInfo.carrierId;
-                App.depotCode = c.authDetails.depotCode;
+                App.UserName = loginResponse.authDetails.username;
+                V6Api.apiAuthToken = loginResponse.authDetails.authToken;
+                V6Api.carrierId = loginResponse.DriverUserInfo.carrierId;
+                App.depotCode = loginResponse.authDetails.depotCode;
 
 
-                if (checkBox.IsChecked == true)
+                if (checkBox.IsChecked)
                 {
                     Preferences.Set("username", username.Text);
                     await SavePasswordAsync(password.Text);
                 }
 
-                if (checkBox.IsChecked == false)
+                if (!checkBox.IsChecked)
                 {
                     Preferences.Remove("username");
                     SecureStorage.Default.Remove("Password");

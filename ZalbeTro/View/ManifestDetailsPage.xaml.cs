@@ -14,13 +14,7 @@ using System.Collections;
 using Newtonsoft.Json;
 using System.Text.RegularExpressions;
 using System.Net.Http.Json;
-using static Microsoft.Maui.ApplicationModel.Permissions;
 using System.Globalization;
-
-#if ANDROID
-using EntityModel.DriverUIModel;
-using ZalbeTro.Models;
-#endif
 
 namespace ZalbeTro.View;
 
@@ -35,7 +29,7 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
 
     private async void DisplayUI()
     {
-        title.Text = $"Jobs -" +" "+ $"{ App._getJobs.manifestNumber}";
+        title.Text = $"Jobs - {App._getJobs.manifestNumber}";
         try
         {
             App._manifestInfo = await V6Api.GetManifestDetails(App._getJobs.manifestNumber);
@@ -69,14 +63,14 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
         }
 
         TextInfo textinfo = new CultureInfo("en-US", false).TextInfo;
-        var groupedList = App._getJobs.jobs.GroupBy(x => x.Address.ToString().ToUpperInvariant()).Select(grp => grp.ToList());
+        var groupedList = App._getJobs.jobs.GroupBy(x => x.Address.ToUpperInvariant()).Select(grp => grp.ToList());
         var groupedJobs = new List<JobGroup>();
         foreach (var group in groupedList)
         {
             var leg = group.Select(x => x.LegType).Distinct().ToList();
             var LegDisplay = LegDisplayString(leg, group.Count());
-            var IdDisplay = group.Count() > 1 ? $"{"Id: "} {group[0].IdNumber} {"| "} {group[1].IdNumber}" : $"{"Id: "} {group[0].IdNumber} {"| Ref: "} {group[0].RefNumber}";
-            var ItemsImage = group.Count() > 1 ? null : $"st_box.png";
+            var IdDisplay = group.Count() > 1 ? $"Id:  {group[0].IdNumber} |  {group[1].IdNumber}" : $"Id:  {group[0].IdNumber} | Ref:  {group[0].RefNumber}";
+            var ItemsImage = group.Count() > 1 ? null : "st_box.png";
             var job = new JobGroup(group[0].Street.Trim(), group[0].Suburb, LegDisplay, group.Count, textinfo.ToTitleCase(group[0].CustomerName.ToLower()),
                 IdDisplay, group.Count() > 1 ? null :group[0].ItemsCountDisplay, group.Count() > 1 ? Colors.DarkGreen : Colors.White,
                 LegDisplay == "DD" || LegDisplay == "PP" || LegDisplay == "DP" || LegDisplay == "PD" ? Colors.Yellow : LegDisplay == "D" ? Colors.Orange

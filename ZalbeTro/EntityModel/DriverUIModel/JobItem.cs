@@ -56,7 +56,7 @@ namespace EntityModel.DriverUIModel
             get
             {
                 // A null weight leaves just "Weight: kg".
-                return $"{"Weight:"} {weight}{"kg"}"; //weight display
+                return $"Weight: {weight}kg"; //weight display
             }
             set { }
         }
@@ -66,7 +66,7 @@ namespace EntityModel.DriverUIModel
         {
             get
             {
-                return $"{"Volume:"} {volume}{"m3"}"; //volume display
+                return $"Volume: {volume}m3"; //volume display
             }
             set { }
         }

@@ -35,7 +35,7 @@ public partial class ManifestListTextPage : ContentPage
                 Models.ManifestInfo m = manifest;
                 // Status 0 is red and 1 is orange. Any other value is green.
                 m.ManifestColor = (manifest.ManifestStatus == 0) ? Colors.Red : ((manifest.ManifestStatus == 1) ? Colors.DarkOrange : Colors.DarkGreen);
-                manifest.ManDoc = $"{"Man No :"} {manifest.docNo}";
+                manifest.ManDoc = $"Man No : {manifest.docNo}";
             }
         }
         catch (Exception ex)
