@@ -1,4 +1,3 @@
-using ZalbeTro.View;
 using System;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Controls.Xaml;

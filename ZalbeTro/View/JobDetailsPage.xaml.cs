@@ -1,6 +1,4 @@
 using ZalbeTro.Utils;
-using Plugin.BLE.Abstractions;
-using System.Data.Common;
 
 namespace ZalbeTro.View;
 

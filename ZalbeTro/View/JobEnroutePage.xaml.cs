@@ -34,12 +34,12 @@ public partial class JobEnroutePage : ContentPage
         Button btn = sender as Button;
 
         // CommandParameter is the string set in XAML, e.g. "15", converted to minutes.
-        int nbr =Tools.toInt(btn.CommandParameter);
+        int minutes = Tools.toInt(btn.CommandParameter);
         // Only the exact, case-sensitive TypeName "Pickup" picks "Sender"; any other value,
         // including a differently cased one, is treated as a drop-off.
         string recipient = Consts.TransportTask_Pickup.Equals(App.transportTask.TypeName) ? "Sender" : "Receiver";
 
-        await DisplayAlert("Send notification to " + recipient , "I will arrive in around " + nbr +" minutes !", "Ok");
+        await DisplayAlert("Send notification to " + recipient , "I will arrive in around " + minutes +" minutes !", "Ok");
         // Pops only after the alert is dismissed.
         await Navigation.PopAsync();
     }

@@ -1,5 +1,4 @@
 using ZalbeTro.Data;
-using Plugin.BLE;
 
 namespace ZalbeTro.View;
 

@@ -54,9 +54,7 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
     {
         // Decides by GroupJobs.Count, while FinalSubmit decides by JobsCount. Back pushes a new
         // details page rather than popping this one.
-        var jobsCount = App._selectedJob.GroupJobs.Count;
-
-        if(jobsCount > 1)
+        if(App._selectedJob.GroupJobs.Count > 1)
         {
             await Navigation.PushAsync(new JobDetailsGroupPage());
         }
@@ -94,8 +92,8 @@ public partial class JobFutilePage : ContentPage, BarcodeScanningDeviceListener
                 for (int i = 0; i < App._selectedJob.JobsCount; i++)
                 {
                     // RefNumber fills two arguments, and the notes entry is not sent.
-                    Jobtrackings jobt = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[i].RefNumber, App._pickerData, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
-                    await V6Api.AddJobtrackings(jobt);
+                    Jobtrackings jobtracking = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[i].ConsignmentId), 0, "Futile", App.UserName, App._selectedJob.GroupJobs[i].RefNumber, App._pickerData, App._selectedJob.GroupJobs[i].RefNumber, null, null, App._selectedJob.GroupJobs[i].legId);
+                    await V6Api.AddJobtrackings(jobtracking);
                 }
             }
             else

@@ -29,7 +29,7 @@ public partial class JobItemScanPage : ContentPage
         itemScannedList = App._ConsignmentItems.Where(x => x.isScanned).ToList();
         ItemsScanned.ItemsSource = itemScannedList;
 
-        itemNotScannedList = App._ConsignmentItems.Where(x => x.isScanned == false).ToList();
+        itemNotScannedList = App._ConsignmentItems.Where(x => !x.isScanned).ToList();
         ItemsYetToBeScanned.ItemsSource = itemNotScannedList;
 
 

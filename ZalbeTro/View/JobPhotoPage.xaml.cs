@@ -30,7 +30,7 @@ public partial class JobPhotoPage : ContentPage
             listTemp.ItemsSource = App._photos;
           
         }
-        catch (Exception err) { string stackTrace = err.StackTrace; }
+        catch (Exception) { }
     }
 
 
@@ -49,14 +49,14 @@ public partial class JobPhotoPage : ContentPage
                 if (photo != null)
                 {
                     // save the file into local storage
-                    string localFilePath = System.IO.Path.Combine(FileSystem.CacheDirectory, photo.FileName);
+                    string localFilePath = Path.Combine(FileSystem.CacheDirectory, photo.FileName);
 
 
                     using Stream sourceStream = await photo.OpenReadAsync();
                     // The same byte array is attached to every tracking record created below.
                     byte[] photoByte = ReadFully(sourceStream);
 
-                    using FileStream localFileStream = System.IO.File.OpenWrite(localFilePath);
+                    using FileStream localFileStream = File.OpenWrite(localFilePath);
                     {
                         await localFileStream.WriteAsync(photoByte);
 
@@ -68,8 +68,8 @@ public partial class JobPhotoPage : ContentPage
                             {
                                 // Convert.ToInt32 throws on a non-numeric ConsignmentId, and jobs
                                 // already posted in this loop stay posted.
-                                var jobMobile = new Jobtrackings(Convert.ToInt32(job.ConsignmentId), 0, "Task Photo", App.UserName, job.RefNumber, job.LegType, job.RefNumber, photoByte, App.UserName, job.legId);
-                                await V6Api.AddJobtrackings(jobMobile);
+                                var photoTracking = new Jobtrackings(Convert.ToInt32(job.ConsignmentId), 0, "Task Photo", App.UserName, job.RefNumber, job.LegType, job.RefNumber, photoByte, App.UserName, job.legId);
+                                await V6Api.AddJobtrackings(photoTracking);
                             }
                             activityIndicator.IsRunning = false;
                             await Navigation.PushAsync(new JobFinishMultiTypePage());
@@ -77,8 +77,8 @@ public partial class JobPhotoPage : ContentPage
                         }
                         else
                         {
-                            var jobMobile = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Task Photo", App.UserName, App._selectedJob.GroupJobs[0].RefNumber, App._selectedJob.GroupJobs[0].LegType, App._selectedJob.GroupJobs[0].RefNumber, photoByte, App.UserName, App._selectedJob.GroupJobs[0].legId);
-                            await V6Api.AddJobtrackings(jobMobile);
+                            var photoTracking = new Jobtrackings(Convert.ToInt32(App._selectedJob.GroupJobs[0].ConsignmentId), 0, "Task Photo", App.UserName, App._selectedJob.GroupJobs[0].RefNumber, App._selectedJob.GroupJobs[0].LegType, App._selectedJob.GroupJobs[0].RefNumber, photoByte, App.UserName, App._selectedJob.GroupJobs[0].legId);
+                            await V6Api.AddJobtrackings(photoTracking);
                             activityIndicator.IsRunning = false;
                             await Navigation.PushAsync(new JobFinishSingleTypePage());
                         }

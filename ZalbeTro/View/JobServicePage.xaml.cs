@@ -1,4 +1,3 @@
-using ZalbeTro;
 using ZalbeTro.Data;
 
 namespace ZalbeTro.View;

@@ -25,16 +25,15 @@ public partial class ManifestListTextPage : ContentPage
         try
         {
             activityIndicator.IsRunning = true;
-            App._manifestList = await RestApi.V6Api.GetManifestsList(RestApi.V6Api.carrierId);
+            App._manifestList = await V6Api.GetManifestsList(V6Api.carrierId);
             foreach (var manifest in App._manifestList)
             {
                 // One request per manifest, made one after another. App._getJobs is overwritten
                 // each time, so after the loop it holds the last manifest's jobs.
                 App._getJobs = await V6Api.GetDriverLegs(manifest.manNo, manifest.docNo);
                 manifest.jobsCount = App._getJobs.jobs.Count();
-                Models.ManifestInfo m = manifest;
                 // Status 0 is red and 1 is orange. Any other value is green.
-                m.ManifestColor = (manifest.ManifestStatus == 0) ? Colors.Red : ((manifest.ManifestStatus == 1) ? Colors.DarkOrange : Colors.DarkGreen);
+                manifest.ManifestColor = (manifest.ManifestStatus == 0) ? Colors.Red : ((manifest.ManifestStatus == 1) ? Colors.DarkOrange : Colors.DarkGreen);
                 manifest.ManDoc = $"Man No : {manifest.docNo}";
             }
         }
@@ -55,12 +54,12 @@ public partial class ManifestListTextPage : ContentPage
 
     private async void BackButton(object sender, EventArgs args)
     {
-        await base.Navigation.PushAsync(new HomePage());
+        await Navigation.PushAsync(new HomePage());
     }
 
     private async void BackButtonClicked(object sender, EventArgs args)
     {
-        await base.Navigation.PushAsync(new HomePage());
+        await Navigation.PushAsync(new HomePage());
     }
 
     private async void OnItemSelected(object sender, ItemTappedEventArgs e)
@@ -85,7 +84,7 @@ public partial class ManifestListTextPage : ContentPage
             await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
             return;
         }
-        await base.Navigation.PushAsync(new ManifestDetailsPage());
+        await Navigation.PushAsync(new ManifestDetailsPage());
         activityIndicator.IsRunning = false;
     }
 }

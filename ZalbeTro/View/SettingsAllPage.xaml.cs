@@ -24,13 +24,13 @@ public partial class SettingsAllPage : ContentPage
         showTabView(i);
     }
 
-    private void showTabView(int pmt)
+    private void showTabView(int tabIndex)
     {
-        this.currentTabIndex = pmt;
+        this.currentTabIndex = tabIndex;
 
         // Exactly one panel stays visible and its button cyan; any value other than 1 or 2 falls
         // through to the barcode tab.
-        if (pmt == 1)
+        if (tabIndex == 1)
         {
             pnl2.IsVisible = false;
             pnl3.IsVisible = false;
@@ -40,7 +40,7 @@ public partial class SettingsAllPage : ContentPage
             btnTab3.BackgroundColor = Colors.White;
             btnTab1.BackgroundColor = Colors.Cyan;
         }
-        else if (pmt == 2)
+        else if (tabIndex == 2)
         {
             pnl1.IsVisible = false;
             pnl3.IsVisible = false;
@@ -62,10 +62,10 @@ public partial class SettingsAllPage : ContentPage
         }
     }
 
-    private Microsoft.Maui.Controls.View getListViewInTab(int pmt)
+    private Microsoft.Maui.Controls.View getListViewInTab(int tabIndex)
     {
-        if (pmt == 1) return pnl1;
-        else if (pmt == 2) return pnl2;
+        if (tabIndex == 1) return pnl1;
+        else if (tabIndex == 2) return pnl2;
         else return pnl3;
     }
 }
