@@ -10,7 +10,7 @@ namespace ZalbeTro.Interfaces
     /// Asks for the Android 12 Bluetooth scan and connect runtime permissions together, as one
     /// permission.
     /// </summary>
-    public class BluetoothSPermission : Microsoft.Maui.ApplicationModel.Permissions.BasePlatformPermission
+    public class BluetoothSPermission : Permissions.BasePlatformPermission
     {
         public override (string androidPermission, bool isRuntime)[] RequiredPermissions
             => new List<(string androidPermission, bool isRuntime)>

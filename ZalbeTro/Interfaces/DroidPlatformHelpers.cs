@@ -14,7 +14,7 @@ namespace ZalbeTro.Interfaces
             var permissionStatus = PermissionStatus.Granted;
             // Scan and connect permissions exist only from Android 12 (API 31); on older versions
             // this check is skipped and counts as granted.
-            if ((int)Build.VERSION.SdkInt >= 31)
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.S)
             {
                 permissionStatus = await Permissions.CheckStatusAsync<BluetoothSPermission>();
 

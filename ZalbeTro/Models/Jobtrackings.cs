@@ -33,7 +33,7 @@ public class Jobtrackings
     /// <summary>
     /// A display image for the UI, kept separate from the Image bytes.
     /// </summary>
-    public Microsoft.Maui.Controls.ImageSource photo { get; set; }
+    public ImageSource photo { get; set; }
 
     public Jobtrackings()
     {

@@ -38,7 +38,7 @@ public class ManifestInfo
     /// <summary>
     /// A display colour for the UI, not a data field.
     /// </summary>
-    public Microsoft.Maui.Graphics.Color ManifestColor { get; set; }
+    public Color ManifestColor { get; set; }
     public string ManDoc { get; set; }
     public int? ManifestStatus { get; set; }
     public bool? CurrentActivities { get; set; }

@@ -5,10 +5,10 @@ namespace ZalbeTro.Utils;
 public class DatabaseTools
 {
     const string databaseFileName = "ZalrafenDriverDb.db3";
-    public const SQLite.SQLiteOpenFlags Flags =
-        SQLite.SQLiteOpenFlags.ReadWrite |
-        SQLite.SQLiteOpenFlags.Create |
-        SQLite.SQLiteOpenFlags.SharedCache;
+    public const SQLiteOpenFlags Flags =
+        SQLiteOpenFlags.ReadWrite |
+        SQLiteOpenFlags.Create |
+        SQLiteOpenFlags.SharedCache;
     /// <summary>
     /// Resolved once from the app data directory; every connection opens the same file.
     /// </summary>
@@ -56,17 +56,17 @@ public class DatabaseTools
     {
         using SQLiteConnection db = openConnection();
         String sql = "select * from RequestMessage order by Id limit 1";
-        var Client = db.Query<RequestMessage>(sql);
-        RequestMessage requestMessage = Client.First<RequestMessage>();
+        var messages = db.Query<RequestMessage>(sql);
+        RequestMessage requestMessage = messages.First();
         db.Close();
         return requestMessage;
     }
 
-    public static SQLite.SQLiteConnection openConnection() {
+    public static SQLiteConnection openConnection() {
         return new SQLiteConnection(databasePath, Flags, true);
     }
 
-    public static SQLite.SQLiteAsyncConnection openConnectionAsync()
+    public static SQLiteAsyncConnection openConnectionAsync()
     {
         return new SQLiteAsyncConnection(databasePath, Flags, true);
     }
@@ -78,7 +78,7 @@ public class DatabaseTools
 /// </summary>
 public class RequestMessage
 {
-    [SQLite.PrimaryKey, SQLite.AutoIncrement]
+    [PrimaryKey, AutoIncrement]
     public int Id { get; set; }
     public string Server { get; set; }//Server API URL
     public string EndPoint { get; set; }//EndPoint

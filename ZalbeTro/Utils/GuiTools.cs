@@ -99,7 +99,7 @@ public class GuiTools
     /// <summary>
     /// Returns null when capture is not supported or the user cancels; otherwise the photo's bytes.
     /// </summary>
-    public static async Task<byte[]> takePhotoFromCamero(Microsoft.Maui.Controls.Page page)
+    public static async Task<byte[]> takePhotoFromCamera(Microsoft.Maui.Controls.Page page)
     {
         if (!MediaPicker.Default.IsCaptureSupported)
         {
@@ -112,8 +112,7 @@ public class GuiTools
             return null;
 
         using Stream sourceStream = await photo.OpenReadAsync();
-        byte[] photoByte = ReadStreamFully(sourceStream);
-        return photoByte;
+        return ReadStreamFully(sourceStream);
     }
 
 }

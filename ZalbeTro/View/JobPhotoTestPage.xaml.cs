@@ -39,7 +39,7 @@ public partial class JobPhotoTestPage : ContentPage
 
     private async void photoClicked(object sender, EventArgs args)
     {
-        byte[] data = await GuiTools.takePhotoFromCamero(this);
+        byte[] data = await GuiTools.takePhotoFromCamera(this);
 
         // Null from the camera means no photo was captured, so nothing is added.
         if (data == null)

@@ -91,9 +91,9 @@ public class BluetoothUtils
                 {
                     // Read data from SP port
                     var result = await charSp.ReadAsync();
-                    if (result.Item2 == 0) // Assuming 0 is success
+                    if (result.resultCode == 0) // Assuming 0 is success
                     {
-                        var sp1Data = System.Text.Encoding.UTF8.GetString(result.Item1);
+                        var sp1Data = System.Text.Encoding.UTF8.GetString(result.data);
                         listener.dataReceived(sp1Data);
                     }
                 }
