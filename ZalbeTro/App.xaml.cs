@@ -105,8 +105,8 @@ namespace ZalbeTro
         public static List<ConsignmentLeg> _getConsignmentLegs;
         internal static Oxcconne _legDetails;
         /// <summary>
-        /// Two separate counters with near-identical names. Both start at zero and neither is
-        /// changed in this class.
+        /// Two separate counters, for a single job and for a group. Both start at zero and neither
+        /// is changed in this class.
         /// </summary>
         internal static int _itemsCompletedCount;
         internal static int _groupItemsCompletedCount;

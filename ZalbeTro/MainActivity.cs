@@ -72,7 +72,7 @@ namespace ZalbeTro
                 // data arrives only by broadcast and not as typed keys.
                 if (intent.Action == "com.cipherlab.barcodebaseapi.SERVICE_CONNECTED")
                 {
-                    Com.Cipherlab.Barcode.Decoderparams.ReaderOutputConfiguration config = new ReaderOutputConfiguration //Barcode Output parameter setup
+                    ReaderOutputConfiguration config = new ReaderOutputConfiguration //Barcode Output parameter setup
                     {
                         EnableKeyboardEmulation = Com.Cipherlab.Barcode.Decoder.KeyboardEmulationType.None,  // No keyboard emulation!!
                     };

@@ -13,7 +13,6 @@ public class PhotoData {
     public PhotoData(string title, byte[] data) {
         this.Title = title;
         this.Data = data;
-        var stream = new MemoryStream(this.Data);
         // The factory opens a fresh stream over Data on each call, so the image can be reloaded;
         // changing Data later changes what it shows.
         this.PhotoSource = ImageSource.FromStream( () => new MemoryStream(this.Data));

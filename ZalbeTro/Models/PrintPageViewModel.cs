@@ -31,7 +31,7 @@ public class PrintPageViewModel
     /// </summary>
     public ICommand PrintCommand => new Command(async () =>
     {
-        var PrintMessage = "https://receipts.example/bluetooth-print-test";
+        var printMessage = "https://receipts.example/bluetooth-print-test";
         // Stops with an alert when no printer is selected, before any Bluetooth call.
         if (this.SelectedDevice == null)
         {
@@ -39,6 +39,6 @@ public class PrintPageViewModel
             return;
         }
         // Exceptions from Print are not caught here.
-        await this._blueToothService.Print(this.SelectedDevice, PrintMessage);
+        await this._blueToothService.Print(this.SelectedDevice, printMessage);
     });
 }

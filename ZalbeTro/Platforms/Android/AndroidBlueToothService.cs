@@ -26,8 +26,7 @@ public class AndroidBlueToothService : IBlueToothService
     {
         // Returns null rather than an empty list when there is no adapter or no bonded set;
         // callers must allow for null.
-        var deviceName = this.bluetoothAdapter?.BondedDevices?.Select(i => i.Name).ToList();
-        return deviceName;
+        return this.bluetoothAdapter?.BondedDevices?.Select(i => i.Name).ToList();
     }
 
     /// <summary>
@@ -38,16 +37,16 @@ public class AndroidBlueToothService : IBlueToothService
         // Matches on display name, so with two paired devices of the same name the first one
         // returned is used.
         var device = this.bluetoothAdapter?.BondedDevices?.Where(bd => bd?.Name == deviceName)?.FirstOrDefault();
-        BluetoothSocket? s = null;
+        BluetoothSocket? socket = null;
         try
         {
             // Opens an RFCOMM socket on the Serial Port Profile UUID, the service used by
             // serial-style Bluetooth printers.
-            s = device?.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
-            s?.Connect();
+            socket = device?.CreateRfcommSocketToServiceRecord(UUID.FromString("00001101-0000-1000-8000-00805f9b34fb"));
+            socket?.Connect();
             // The text is sent as UTF-8 bytes with no terminator or printer control codes added.
             var buffer = Encoding.UTF8.GetBytes(text);
-            await s?.OutputStream.WriteAsync(buffer, 0, buffer.Length)!;
+            await socket?.OutputStream.WriteAsync(buffer, 0, buffer.Length)!;
         }
         catch (Exception exp)
         {
@@ -56,7 +55,7 @@ public class AndroidBlueToothService : IBlueToothService
         finally
         {
             // Closed whether or not Connect and the write succeeded.
-            s?.Close();
+            socket?.Close();
         }
     }
     #endregion

@@ -33,7 +33,7 @@ public class BluetoothTest
 
     private async Task RequestBluetoothEnable()
     {
-        if ((int)Build.VERSION.SdkInt >= 23) // android 6.0+
+        if (Build.VERSION.SdkInt >= BuildVersionCodes.M) // android 6.0+
         {
             Intent enableBtIntent = new Intent(BluetoothAdapter.ActionRequestEnable);
         }

@@ -42,7 +42,7 @@ public class BluetoothTools
                     var debug = BitConverter.ToString(buffer, 0, bytes);
                     // Decoding each chunk separately splits a multi-byte UTF-8 character that
                     // straddles two reads into replacement characters.
-                    var txt = System.Text.Encoding.UTF8.GetString(buffer, 0, bytes);
+                    var txt = Encoding.UTF8.GetString(buffer, 0, bytes);
                     TextLogger.log("data[" + debug + "]" + txt);
                     lineBuilder.Append(txt);
                     // Every line ended by CR or LF is emitted on its own; text after the last
