@@ -7,7 +7,7 @@ namespace ZalbeTro.Utils;
 
 public class Tools
 {
-    public static String LINE_SEP = System.Environment.NewLine;
+    public static String LINE_SEP = Environment.NewLine;
 
     /// <summary>
     /// Format strings indexed by decimal count, so entry n gives exactly n places, from 0 up to 10.
@@ -315,7 +315,7 @@ public class Tools
 
     public static String toString(int l)
     {
-        return System.Convert.ToString(l);
+        return Convert.ToString(l);
     }
 
     public static String toString(int[] list)
@@ -334,7 +334,7 @@ public class Tools
 
     public static String toString(long l)
     {
-        return System.Convert.ToString(l);
+        return Convert.ToString(l);
     }
 
     /// <summary>
@@ -343,7 +343,7 @@ public class Tools
     /// </summary>
     public static String toString(long l, int len)
     {
-        String str = System.Convert.ToString(l);
+        String str = Convert.ToString(l);
         int dif = len - str.Length;
 
         if (dif > 0)
@@ -364,7 +364,7 @@ public class Tools
 
     public static String toString(double l)
     {
-        return System.Convert.ToString(l);
+        return Convert.ToString(l);
     }
 
     /// <summary>
@@ -373,19 +373,19 @@ public class Tools
     /// </summary>
     public static String toString(double value, int decimalNumbers)
     {
-        if (decimalNumbers > 10) return System.Convert.ToString(value);
+        if (decimalNumbers > 10) return Convert.ToString(value);
         return value.ToString(DecimalFormat[decimalNumbers]);
     }
 
 
     public static String toString(decimal m)
     {
-        return System.Convert.ToString(m);
+        return Convert.ToString(m);
     }
 
     public static String toString(decimal m, int decimalNumbers)
     {
-        if (decimalNumbers > 10) return System.Convert.ToString(m);
+        if (decimalNumbers > 10) return Convert.ToString(m);
         return m.ToString(DecimalFormat[decimalNumbers]);
     }
 
@@ -397,7 +397,7 @@ public class Tools
     {
         if (obj == null || obj is DBNull)
             return "";
-        if (obj is short || obj is int) return toString(System.Convert.ToInt32(obj));
+        if (obj is short || obj is int) return toString(Convert.ToInt32(obj));
         if (obj is long) return toString((long)obj);
         if (obj is double) return toString((double)obj);
         if (obj is decimal) return toString((decimal)obj);
@@ -428,7 +428,7 @@ public class Tools
 
         if (obj is short || obj is int || obj is long)
         {
-            long v = System.Convert.ToInt64(obj);
+            long v = Convert.ToInt64(obj);
             return (v >= 1);
         }
 
@@ -443,7 +443,7 @@ public class Tools
         if (isEmptyObject(nbr)) return 0f;
         try
         {
-            return System.Convert.ToSingle(nbr);
+            return Convert.ToSingle(nbr);
         }
         catch (Exception)
         {
@@ -466,7 +466,7 @@ public class Tools
         }
         try
         {
-            return System.Convert.ToDouble(nbr);
+            return Convert.ToDouble(nbr);
         }
         catch (Exception)
         {
@@ -477,7 +477,7 @@ public class Tools
 
     public static double toDoubleE(Object str)
     {
-        return System.Convert.ToDouble(str);
+        return Convert.ToDouble(str);
     }
 
     public static decimal toDecimal(Object str)
@@ -485,7 +485,7 @@ public class Tools
         if (isEmptyObject(str)) return decimal.Zero;
         try
         {
-            return System.Convert.ToDecimal(str);
+            return Convert.ToDecimal(str);
         }
         catch (Exception)
         {
@@ -499,7 +499,7 @@ public class Tools
     /// </summary>
     public static decimal toDecimalE(Object str)
     {
-        return System.Convert.ToDecimal(str);
+        return Convert.ToDecimal(str);
     }
 
     /// <summary>
@@ -515,7 +515,7 @@ public class Tools
         {
             try
             {
-                nbr = (long)System.Convert.ToDouble((String)str);
+                nbr = (long)Convert.ToDouble((String)str);
             }
             catch (Exception)
             {
@@ -526,7 +526,7 @@ public class Tools
         {
             try
             {
-                nbr = System.Convert.ToInt64(str);
+                nbr = Convert.ToInt64(str);
             }
             catch (Exception)
             {
@@ -546,7 +546,7 @@ public class Tools
         {
             try
             {
-                nbr = (int)System.Convert.ToDouble((String)str);
+                nbr = (int)Convert.ToDouble((String)str);
             }
             catch (Exception)
             {
@@ -557,7 +557,7 @@ public class Tools
         {
             try
             {
-                nbr = System.Convert.ToInt32(str);
+                nbr = Convert.ToInt32(str);
             }
             catch (Exception)
             {
@@ -574,7 +574,7 @@ public class Tools
     {
         if (isEmptyObject(str)) return 0;
         if (str is bool) return (bool)str ? 1 : 0;
-        return System.Convert.ToInt32(str);
+        return Convert.ToInt32(str);
     }
 
     public static double degree2radian(double degree)
@@ -804,7 +804,7 @@ public class Tools
     /// </summary>
     public static void createDirectoryForFile(String file)
     {
-        FileInfo fileinfo = new System.IO.FileInfo(file);
+        FileInfo fileinfo = new FileInfo(file);
         DirectoryInfo dir = fileinfo.Directory;
         if (dir == null) return;
         if (!dir.Exists)
@@ -817,7 +817,7 @@ public class Tools
     /// </summary>
     public static void deleteFileOrFolder(String file)
     {
-        FileInfo fileinfo = new System.IO.FileInfo(file);
+        FileInfo fileinfo = new FileInfo(file);
         if (fileinfo.Exists)
         {
             fileinfo.Delete();
