@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using Android.OS;
 using Microsoft.Maui.Storage;
-using Tools = ZalbeTro.Utils.Tools;
 namespace ZalbeTro.Utils;
 
 public class TextLogger
@@ -18,8 +17,7 @@ public class TextLogger
     public static void init(int days)
     {
         maxDays = days;
-        var path = FileSystem.Current.AppDataDirectory;
-        path = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath;
+        var path = Android.OS.Environment.GetExternalStoragePublicDirectory(Android.OS.Environment.DirectoryDownloads).AbsolutePath;
         folder = new DirectoryInfo(path);
     }
 

@@ -11,9 +11,7 @@ public class TimeTools
     /// </summary>
     public static DateTime getDayOnly(DateTime day)
     {
-        TimeSpan tsDayOnly = day.TimeOfDay;
-        DateTime dtDayOnly = day.Subtract(tsDayOnly);
-        return dtDayOnly;
+        return day.Subtract(day.TimeOfDay);
     }
     public const string FORMAT_DATE = "yyyy-MM-dd";
     public const string FORMAT_DATETIME = "yyyy-MM-dd HH:mm:ss";
@@ -32,8 +30,8 @@ public class TimeTools
     {
         if (text == null)
             return DateTime.MinValue;
-        if (text is DateTime)
-            return (DateTime)text;
+        if (text is DateTime dateTime)
+            return dateTime;
         string str = text.ToString();
         try
         {
@@ -57,8 +55,8 @@ public class TimeTools
     {
         if (text == null)
             return DateTime.MinValue;
-        if (text is DateTime)
-            return (DateTime)text;
+        if (text is DateTime dateTime)
+            return dateTime;
         string str = text.ToString();
         try
         {
@@ -77,13 +75,11 @@ public class TimeTools
 
     public static string dateToString(DateTime date)
     {
-        bool isValid = false;
         return date.ToString(FORMAT_DATE);
     }
 
     public static string timeToString(DateTime date)
     {
-        bool isValid = false;
         return date.ToString(FORMAT_DATETIME);
     }
 
@@ -92,7 +88,7 @@ public class TimeTools
     /// </summary>
     public static string getMonthName(int month)
     {
-        return System.Globalization.DateTimeFormatInfo.InvariantInfo.MonthNames[month - 1];
+        return DateTimeFormatInfo.InvariantInfo.MonthNames[month - 1];
     }
 
     /// <summary>
