@@ -27,7 +27,7 @@ public partial class JobPhotoPage : ContentPage
             }
 
 
-            listTemp.ItemsSource = App._photos;
+            PhotoListView.ItemsSource = App._photos;
           
         }
         catch (Exception) { }

@@ -78,7 +78,7 @@ public partial class ManifestDetailsPage : ContentPage, BarcodeScanningDeviceLis
             groupedJobs.Add(job);
         }
 
-        list1.ItemsSource = groupedJobs;
+        JobGroupListView.ItemsSource = groupedJobs;
     }
 
     private async void backButton(object sender, EventArgs args)

@@ -49,7 +49,7 @@ public partial class ManifestListTextPage : ContentPage
             await DisplayAlert("Error", "Something went wrong with the server. Please try again later", "OK");
         }
         activityIndicator.IsRunning = false;
-        VehiclesListView.ItemsSource = App._manifestList;
+        ManifestListView.ItemsSource = App._manifestList;
     }
 
     private async void BackButton(object sender, EventArgs args)

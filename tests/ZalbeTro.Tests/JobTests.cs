@@ -14,8 +14,8 @@ public class JobTests
     {
         var host = server.LogIn();
         host.Run("tap Manifests");
-        host.Run("pick VehiclesListView 1");
-        host.Run("pick list1 " + row);
+        host.Run("pick ManifestListView 1");
+        host.Run("pick JobGroupListView " + row);
         return host;
     }
 
@@ -68,14 +68,14 @@ public class JobTests
         host.Run("tap back_arrow");
         Assert.StartsWith("== JobDetailsGroupPage", host.Describe());
         host.Run("tap <");
-        host.Run("pick list1 1");
+        host.Run("pick JobGroupListView 1");
         host.Run("tap FUTILE");
         host.Run("tap SUBMIT");
         Assert.Equal(2, host.Log.ToString().Split("[alert] Error: Please select a reason [OK]").Length - 1);
         Assert.Equal(2, Trackings(server, "Futile").Count());
         host.Run("tap back_arrow");
         host.Run("tap back_arrow");
-        host.Run("pick list1 2");
+        host.Run("pick JobGroupListView 2");
 
         host.Run("tap FINISH");
         host.Run("scan ART0003");
@@ -97,8 +97,8 @@ public class JobTests
         using var server = new ServerStandIn();
         var host = server.LogIn();
         host.Run("tap Manifests");
-        host.Run("pick VehiclesListView 2");
-        host.Run("pick list1 1");
+        host.Run("pick ManifestListView 2");
+        host.Run("pick JobGroupListView 1");
         host.Run("tap FINISH");
         host.Run("tap Item Scan");
         host.Run("tap back_arrow");
@@ -115,8 +115,8 @@ public class JobTests
     {
         using var server = new ServerStandIn();
         using var other = new HttpClient();
-        const string job = "tap Manifests|pick VehiclesListView 1|pick list1 ";
-        foreach (var (before, after) in new[] { ("", "tap Manifests"), ("tap Manifests|pick VehiclesListView 1", "tap START|answer Yes"),
+        const string job = "tap Manifests|pick ManifestListView 1|pick JobGroupListView ";
+        foreach (var (before, after) in new[] { ("", "tap Manifests"), ("tap Manifests|pick ManifestListView 1", "tap START|answer Yes"),
             (job + "1", "tap Photos"), (job + "1", "tap back_arrow"), (job + "1", "tap FINISH"), (job + "2", "tap FINISH"),
             (job + "1|tap FINISH|type firstName Ann", "tap SUBMIT"), (job + "2|tap FINISH|type firstName Ann", "tap SUBMIT"),
             (job + "2|tap FUTILE|pick picker 3", "tap SUBMIT"), (job + "1|tap FINISH", "scan ZZZ"), (job + "1|tap FINISH", "scan ART0001"),

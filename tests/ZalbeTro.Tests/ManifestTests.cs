@@ -12,10 +12,10 @@ public class ManifestTests
         using var server = new ServerStandIn();
         var host = server.LogIn();
         host.Run("tap Manifests");
-        Assert.Contains("VehiclesListView list: 2 rows\n    1. 3 | Man No : 101 | Sunshine Coast | Brisbane", host.Describe());
+        Assert.Contains("ManifestListView list: 2 rows\n    1. 3 | Man No : 101 | Sunshine Coast | Brisbane", host.Describe());
         Assert.Equal(new[] { Colors.Red, Colors.DarkGreen }, View.App._manifestList.Select(m => m.ManifestColor));
 
-        host.Run("pick VehiclesListView 1");
+        host.Run("pick ManifestListView 1");
         host.Run("tap START");
         host.Run("answer Yes");
         Assert.Equal(1, (int)server.Data["manifests"][0]["ManifestStatus"]);

@@ -27,12 +27,12 @@ public class NavigationTests
         using var server = new ServerStandIn();
         var host = server.LogIn();
         host.Run("tap Manifests");
-        host.Run("pick VehiclesListView 1");
-        host.Run("pick list1 2");
+        host.Run("pick ManifestListView 1");
+        host.Run("pick JobGroupListView 2");
         Assert.Contains("jobsList list: 2 rows", host.Describe());
         Assert.StartsWith("== JobDetailsGroupPage", host.Describe());
         host.Run("back");
-        host.Run("pick list1 1");
+        host.Run("pick JobGroupListView 1");
         host.Run("tap Item Details");
         Assert.StartsWith("== JobItemScanPage", host.Describe());
         Assert.Contains("ItemsYetToBeScanned list: 2 rows", host.Describe());

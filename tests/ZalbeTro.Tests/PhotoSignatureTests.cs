@@ -16,7 +16,7 @@ public class PhotoSignatureTests
         host.Run("tap Photos");
         host.Run("tap camera.png");
         host.Run("tap Photos");
-        Assert.Contains("listTemp list: 2 rows", host.Describe());
+        Assert.Contains("PhotoListView list: 2 rows", host.Describe());
         var photos = server.Data["trackings"].AsArray().Where(t => (string)t["Eventtype"] == "Task Photo").ToList();
         Assert.Equal(2, photos.Count);
         Assert.Equal(File.ReadAllBytes(Path.Combine(AppContext.BaseDirectory, "camera-photo.png")), Convert.FromBase64String((string)photos[0]["Image"]));
