@@ -1,5 +1,4 @@
 using Microsoft.Maui.Controls.Maps;
-using Plugin.BLE;
 using System.Net.Http;
 
 namespace ZalbeTro.View;
